@@ -1,4 +1,3 @@
-using Assets.Scripts.Common;
 using Model;
 using System.Collections;
 using UnityEngine;

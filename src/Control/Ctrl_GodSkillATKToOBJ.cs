@@ -1,6 +1,4 @@
 using Kernal;
-using Network;
-using Tools;
 using UnityEngine;
 using View;
 using Global;

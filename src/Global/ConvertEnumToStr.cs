@@ -50,6 +50,8 @@ namespace Global
             // yields Test_3_BattleScene2_2, the other yields 3_BattleScene2_2.
             _DicScenesEnumLib.Add(ScenesEnum.TestBattleScenes, "Test_3_BattleScene2_2");     //战斗场景
             _DicScenesEnumLib.Add(ScenesEnum.CGVideo, "0_CGVideo");
+            _DicScenesEnumLib.Add(ScenesEnum.Fighting, "3_BattleScene1_1");         //第一章第一关的战斗
+            _DicScenesEnumLib.Add(ScenesEnum.StartScenes, "0_PlotLeve_0");          //剧情开头(开始CG之后)
 
 
             // Plot-level keys are not added in numeric order; for example, PlotLeve_2_1 and

@@ -110,6 +110,8 @@ namespace Global
         LoadingScenes,
         TestBattleScenes,//战斗战斗场景
         CGVideo,
+        Fighting,       //战斗场景 (第一章第一关)
+        StartScenes,    //开始场景 (重置后从剧情开头开始)
     }
 
     //场景枚举的作用
@@ -459,6 +461,65 @@ namespace Global
         Step10,
     }
 
+    /// <summary>
+    /// 任务状态 (主页目标任务 1–17, None = 没有任务)
+    /// </summary>
+    public enum TaskStateStep
+    {
+        None,
+        Task1,
+        Task2,
+        Task3,
+        Task4,
+        Task5,
+        Task6,
+        Task7,
+        Task8,
+        Task9,
+        Task10,
+        Task11,
+        Task12,
+        Task13,
+        Task14,
+        Task15,
+        Task16,
+        Task17,
+    }
+
+    /// <summary>
+    /// 修炼境界 (Level_0 练气一层 … Level_20 元婴后期, Leve2_1 元婴圆满 … Leve2_6 展示界面化神圆满)
+    /// </summary>
+    public enum LevelName
+    {
+        Level_0,
+        Level_1,
+        Level_2,
+        Level_3,
+        Level_4,
+        Level_5,
+        Level_6,
+        Level_7,
+        Level_8,
+        Level_9,
+        Level_10,
+        Level_11,
+        Level_12,
+        Level_13,
+        Level_14,
+        Level_15,
+        Level_16,
+        Level_17,
+        Level_18,
+        Level_19,
+        Level_20,
+        Leve2_1,
+        Leve2_2,
+        Leve2_3,
+        Leve2_4,
+        Leve2_5,
+        Leve2_6,
+    }
+
     //技能显示名称
     public enum SkillName
     {
@@ -509,6 +570,83 @@ namespace Global
         None, //没有
         LeftDialogs, //左边对话框
         RightDialog, //右边对话框
+
+        /// <summary>
+        /// 剧情关卡对话段落: 值 = 名字里的对话编号 (16–84, 27 的分段 1701/1702, 42 的分段 4201),
+        /// 只作为 DisplayNextDialog 的段落号 (int) 使用, 与 None/LeftDialogs/RightDialog 不重复。
+        /// </summary>
+        RightDialog_1_16_Lingzhi = 16,
+        LeftDialog_2_17_Zhujiao = 17,
+        RightDialog_3_18_Lingzhi = 18,
+        LeftDialog_4_19_Zhujiao = 19,
+        LeftDialog_5_20_Zhujiao = 20,
+        RightDialog_6_21_Lingzhi = 21,
+        RightDialog_8_22_Lingzhi = 22,
+        LeftDialog_11_23_Zhujiao = 23,
+        RightDialog_12_24_Lingzhi = 24,
+        LeftDialog_15_25_Zhujiao = 25,
+        RightDialog_16_26_Tongbanshenxin = 26,
+        RightDialog_17_27_Lingzhi = 27,
+        RightDialog_1701_27_Xitong = 1701,
+        RightDialog_1702_27_Lingzhi = 1702,
+        RightDialog_20_28_Lingzhi = 28,
+        RightDialog_21_29_Tongbanshenxin = 29,
+        RightDialog_22_30_Lingzhi = 30,
+        LeftDialog_23_31_Zhujiao = 31,
+        RightDialog_25_32_Qinaisheng = 32,
+        LeftDialog_26_33_Zhujiao = 33,
+        RightDialog_27_34_Qingnaisheng = 34,
+        LeftDialog_28_35_Zhujiao = 35,
+        RightDialog_StepLeve1_4_1_36_Lingzhi = 36,
+        RightDialog_StepLeve1_4_1_37_Qinaisheng = 37,
+        LeftDialog_StepLeve1_4_1_38_Zhujiao = 38,
+        LeftDialog_StepLeve1_5_1_39_Zhujiao = 39,
+        RightDialog_StepLeve1_5_1_40_Qinaisheng = 40,
+        LeftDialog_StepLeve1_5_1_41_Zhujiao = 41,
+        RightDialog_StepLeve1_5_1_42_Lingzhi = 42,
+        RightDialog_StepLeve1_5_1_4201 = 4201,
+        RightDialog_StepLeve1_7_1_43_Lingzhi = 43,
+        RightDialog_StepLeve1_7_1_44_Lingzhi = 44,
+        RightDialog_StepLeve2_1_1_45_Lingzhi = 45,
+        RightDialog_StepLeve2_2_1_46_Xiemei = 46,
+        LeftDialog_StepLeve2_2_1_47_Zhujiao = 47,
+        RightDialog_StepLeve2_2_1_48_Xiemei = 48,
+        RightDialog_StepLeve2_3_1_49_Zhifa = 49,
+        RightDialog_StepLeve2_3_1_50_Fugui = 50,
+        LeftDialog_StepLeve2_3_1_51_Zhujiao = 51,
+        LeftDialog_StepLeve2_8_1_52_Zhujiao = 52,
+        RightDialog_StepLeve2_8_1_53_Lingzhi = 53,
+        LeftDialog_StepLeve2_8_1_54_Zhujiao = 54,
+        RightDialog_StepLeve2_9_1_55_Qinaisheng = 55,
+        LeftDialog_StepLeve2_9_1_56_Zhujiao = 56,
+        RightDialog_StepLeve2_9_1_57_Qinaisheng = 57,
+        LeftDialog_StepLeve2_9_1_58_Zhujiao = 58,
+        RightDialog_StepLeve2_9_1_59_Qinaisheng = 59,
+        LeftDialog_StepLeve2_9_1_60_Zhujiao = 60,
+        RightDialog_StepLeve2_9_1_61_Qinaisheng = 61,
+        RightDialog_StepLeve2_9_1_62_Qinaisheng = 62,
+        LeftDialog_StepLeve2_9_1_63_Zhujiao = 63,
+        RightDialog_StepLeve2_9_1_64_Qinaisheng = 64,
+        RightDialog_StepLeve3_1_1_65_Licheng = 65,
+        LeftDialog_StepLeve3_1_1_66_Zhujiao = 66,
+        RightDialog_StepLeve3_1_1_67_Licheng = 67,
+        LeftDialog_StepLeve3_1_1_68_Zhujiao = 68,
+        RightDialog_StepLeve3_1_1_69_Licheng = 69,
+        LeftDialog_StepLeve3_1_1_70_Zhujiao = 70,
+        RightDialog_StepLeve3_1_1_71_Licheng = 71,
+        RightDialog_StepLeve3_3_1_72_Tiedan = 72,
+        LeftDialog_StepLeve3_3_1_73_Zhujiao = 73,
+        RightDialog_StepLeve3_3_1_74_Tiedan = 74,
+        LeftDialog_StepLeve3_3_1_75_Zhujiao = 75,
+        RightDialog_StepLeve3_3_1_76_Tiedan = 76,
+        RightDialog_StepLeve3_3_1_77_Tiedan = 77,
+        RightDialog_StepLeve3_3_1_78_Tiedan = 78,
+        LeftDialog_StepLeve3_3_1_79_Zhujiao = 79,
+        RightDialog_StepLeve3_3_1_80_Tiedan = 80,
+        RightDialog_Step3_9_10_81_TongA = 81,
+        RightDialog_Step3_9_10_82_TongB = 82,
+        RightDialog_Step3_9_10_83_TongC = 83,
+        RightDialog_Step3_9_10_84_TongD = 84,
     }
 
 

@@ -2,8 +2,12 @@
  * Declares shared contracts. IGuideTrigger exposes a boolean condition check and a
  * boolean-returning operation. The del_CommonTrigger delegate carries one CommonTriggerType value
  * to its subscribers. IConfigManger exposes settings as string key-value pairs together with a
- * count method, and DialogSide marks which party is speaking.
+ * count method, and DialogSide marks which party is speaking. GuideNewManger polls the farming
+ * tutorial's trigger (NPCDialogs_InFarming, which has no poll of its own) the way the other guides
+ * poll themselves: every 0.5 s it runs RunOperation when CheckCondition is true, and drops the
+ * trigger once RunOperation returns true.
  */
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -14,6 +18,48 @@ namespace View
         bool CheckCondition();
 
         bool RunOperation();
+    }
+
+    /// <summary>
+    /// 新手引导管理器 (与药田对话放在同一对话UI下)
+    /// </summary>
+    public class GuideNewManger : MonoBehaviour
+    {
+        /// <summary>
+        /// 场景里的引导触发器
+        /// </summary>
+        private List<IGuideTrigger> _LiGuideTrigger = new List<IGuideTrigger>();
+
+        void Start()
+        {
+            if (NPCDialogs_InFarming.Instance != null)
+            {
+                IGuideTrigger iTriFarming = NPCDialogs_InFarming.Instance;
+                _LiGuideTrigger.Add(iTriFarming);
+            }
+            StartCoroutine("CheckGuideState");
+        }
+
+        /// <summary>
+        /// 检查引导条件, 满足则执行; 执行完毕的触发器移除
+        /// </summary>
+        IEnumerator CheckGuideState()
+        {
+            yield return new WaitForSeconds(0.2f);
+            while (true)
+            {
+                yield return new WaitForSeconds(0.5f);
+                for (int i = 0; i < _LiGuideTrigger.Count; i++)
+                {
+                    IGuideTrigger iTrigger = _LiGuideTrigger[i];
+                    if (iTrigger.CheckCondition() && iTrigger.RunOperation())
+                    {
+                        Kernal.Log.Write(GetType() + "/CheckGuideState()/编号为：" + i + "业务逻辑执行完毕，即将移除");
+                        _LiGuideTrigger.Remove(iTrigger);
+                    }
+                }
+            }
+        }
     }
 
 }
