@@ -21,7 +21,9 @@ namespace Player
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                string reply = Run(line);
+                string reply;
+                try { reply = Run(line); }
+                catch (Exception e) { reply = "error: " + e.Message; }
                 if (reply == null) break;
                 if (reply.Length > 0) Console.WriteLine(reply);
             }
@@ -29,13 +31,18 @@ namespace Player
             return 0;
         }
 
-        /// <summary>Registers the scene list and prefabs, then loads the first scene.</summary>
+        /// <summary>
+        /// Registers the scene list and prefabs, then starts at the loading scene. Another scene is
+        /// reached through the loading scene's start (managers made, save read), as its next load.
+        /// </summary>
         public static void Start(string scene)
         {
             EngineHost.Reset();
             EngineHost.SceneBuilder = Scenes.Build;
             EngineHost.PrefabProvider = Prefabs.Get;
-            EngineHost.LoadSceneNow(scene);
+            if (!Scenes.Names.Contains(scene)) throw new ArgumentException("unknown scene " + scene);
+            EngineHost.RedirectNextLoad = scene == Scenes.StartScene ? null : scene;
+            EngineHost.LoadSceneNow(Scenes.StartScene);
             Wait(0.1f);
         }
 

@@ -26,10 +26,13 @@ namespace Game.Tests
             firstValues = Array.ConvertAll(globals, f => f.GetValue(null));
         }
 
-        /// <summary>Empties the data folder and puts the game's static state back to its first values.</summary>
-        public static void Fresh()
+        /// <summary>
+        /// Puts the game's static state back to its first values, as a new process would have it,
+        /// and empties the data folder unless the save is kept (a later start).
+        /// </summary>
+        public static void Fresh(bool keepSave = false)
         {
-            foreach (string f in Directory.GetFiles(Dir)) File.Delete(f);
+            if (!keepSave) foreach (string f in Directory.GetFiles(Dir)) File.Delete(f);
             EngineHost.Reset();
             ByteDance.Union.RewardVideoPlayer.WatchToEnd = true;
             Assembly game = typeof(Global.GlobalParaMgr).Assembly;

@@ -220,9 +220,8 @@ namespace Control
 			    {
 				    // Keeps as many leading characters of NumberToChinese's result as the year has
 				    // decimal digits. Example: year 37 has two digits, so the first two characters
-				    // are kept. NumberToChinese must return at least that many characters, or
-				    // Substring throws ArgumentOutOfRangeException.
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    // are kept. A whole thousand such as 1000 gives only three ("一千零"), all kept.
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLucidumTitleYear(YearType);
 			    }
 		    }
@@ -242,7 +241,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyLucidumTitleYear(YearType);
 				    }
 			    }
@@ -250,7 +249,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayLucidumYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    // Below 10 the seedling title is set.
@@ -264,8 +263,8 @@ namespace Control
 				    // an int truncation. Example: 37 / 10 = 3.7, truncated to 3, times 10 is 30.
 				    int A = (int)(((float)YearNum) / 10);
                     A = A * 10;
-				    // The digit count used to cut the title comes from YearNumAll, not from A.
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    // YearNumAll is the year already raised by this upgrade, so A has its digit count.
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLucidumTitleYear(YearType);
 			    }
 		    }
@@ -475,7 +474,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyGinsengTitleYear(YearType);
 			    }
 		    }
@@ -494,7 +493,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyGinsengTitleYear(YearType);
 				    }
 			    }
@@ -502,7 +501,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayGinsengYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -513,7 +512,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyGinsengTitleYear(YearType);
 			    }
 		    }
@@ -710,7 +709,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLitchiTitleYear(YearType);
 			    }
 		    }
@@ -729,7 +728,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyLitchiTitleYear(YearType);
 				    }
 			    }
@@ -737,7 +736,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayLitchiYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -748,7 +747,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLitchiTitleYear(YearType);
 			    }
 		    }
@@ -937,7 +936,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyPumpkinTitleYear(YearType);
 			    }
 		    }
@@ -956,7 +955,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyPumpkinTitleYear(YearType);
 				    }
 			    }
@@ -964,7 +963,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayPumpkinYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -975,7 +974,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyPumpkinTitleYear(YearType);
 			    }
 		    }
@@ -1165,7 +1164,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyDurianTitleYear(YearType);
 			    }
 		    }
@@ -1184,7 +1183,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyDurianTitleYear(YearType);
 				    }
 			    }
@@ -1192,7 +1191,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayDurianYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -1203,7 +1202,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyDurianTitleYear(YearType);
 			    }
 		    }
@@ -1392,7 +1391,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyPitayaTitleYear(YearType);
 			    }
 		    }
@@ -1411,7 +1410,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyPitayaTitleYear(YearType);
 				    }
 			    }
@@ -1419,7 +1418,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayPitayaYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -1430,7 +1429,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyPitayaTitleYear(YearType);
 			    }
 		    }
@@ -1619,7 +1618,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyBromelTitleYear(YearType);
 			    }
 		    }
@@ -1638,7 +1637,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyBromelTitleYear(YearType);
 				    }
 			    }
@@ -1646,7 +1645,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayBromelYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -1657,7 +1656,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyBromelTitleYear(YearType);
 			    }
 		    }
@@ -1846,7 +1845,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyMangoTitleYear(YearType);
 			    }
 		    }
@@ -1865,7 +1864,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyMangoTitleYear(YearType);
 				    }
 			    }
@@ -1873,7 +1872,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayMangoYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -1884,7 +1883,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyMangoTitleYear(YearType);
 			    }
 		    }
@@ -2073,7 +2072,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLongcaoTitleYear(YearType);
 			    }
 		    }
@@ -2092,7 +2091,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyLongcaoTitleYear(YearType);
 				    }
 			    }
@@ -2100,7 +2099,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayLongcaoYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -2111,7 +2110,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLongcaoTitleYear(YearType);
 			    }
 		    }
@@ -2301,7 +2300,7 @@ namespace Control
 			    }
 			    if (YearNum >= 10)
 			    {
-				    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyFlowerTitleYear(YearType);
 			    }
 		    }
@@ -2320,7 +2319,7 @@ namespace Control
 			    {
 				    if (YearIndex == "0")
 				    {
-					    string YearType = NumberToChinese(YearNum).Substring(0, YearSting.Length) + "年·";
+					    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 					    Model.PlayerFamingDataProxy.GetInstance().ModifyFlowerTitleYear(YearType);
 				    }
 			    }
@@ -2328,7 +2327,7 @@ namespace Control
 		    else
 		    {
 			    int YearNum = Model.PlayerFamingDataProxy.GetInstance().DisplayFlowerYear();
-			    int YearNumAll = UpgradeNum + YearNum;
+			    int YearNumAll = YearNum;
 			    string YearSting = YearNumAll.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    if (YearNumAll < 10)
@@ -2339,7 +2338,7 @@ namespace Control
 			    {
 				    int A = (int)(((float)YearNum) / 10);
 				    A = A * 10;
-				    string YearType = NumberToChinese(A).Substring(0, YearSting.Length) + "年·";
+				    string YearType = NumberToChinese(A).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(A).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyFlowerTitleYear(YearType);
 			    }
 		    }

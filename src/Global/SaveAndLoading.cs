@@ -540,6 +540,26 @@ public class SaveAndLoading : MonoBehaviour  {
             PlayerKernalDataProxy._Instant.Health = kernalData.Health;
             PlayerKernalDataProxy._Instant.Attack = kernalData.Attack;
             PlayerKernalDataProxy._Instant.MaxHealth = kernalData.MaxHealth;
+            PlayerKernalDataProxy._Instant.SkillLevel_P1_Quan = kernalData.SkillLevel_P1_Quan;
+            PlayerKernalDataProxy._Instant.SkillLevel_P2_Jiao = kernalData.SkillLevel_P2_Jiao;
+            PlayerKernalDataProxy._Instant.SkillLevel_P3_Tou = kernalData.SkillLevel_P3_Tou;
+            PlayerKernalDataProxy._Instant.SkillLevel_P4_XianYu = kernalData.SkillLevel_P4_XianYu;
+            PlayerKernalDataProxy._Instant.SkillLevel_P5_Majie = kernalData.SkillLevel_P5_Majie;
+            PlayerKernalDataProxy._Instant.SkillLevel_X1_Yujian = kernalData.SkillLevel_X1_Yujian;
+            PlayerKernalDataProxy._Instant.SkillLevel_X2 = kernalData.SkillLevel_X2;
+            PlayerKernalDataProxy._Instant.SkillLevel_X3 = kernalData.SkillLevel_X3;
+            PlayerKernalDataProxy._Instant.SkillLevel_X4 = kernalData.SkillLevel_X4;
+            PlayerKernalDataProxy._Instant.SkillLevel_X5 = kernalData.SkillLevel_X5;
+            PlayerKernalDataProxy._Instant.MulSkill_P1 = kernalData.MulSkill_P1;
+            PlayerKernalDataProxy._Instant.MulSkill_P2 = kernalData.MulSkill_P2;
+            PlayerKernalDataProxy._Instant.MulSkill_P3 = kernalData.MulSkill_P3;
+            PlayerKernalDataProxy._Instant.MulSkill_P4 = kernalData.MulSkill_P4;
+            PlayerKernalDataProxy._Instant.MulSkill_P5 = kernalData.MulSkill_P5;
+            PlayerKernalDataProxy._Instant.MulSkill_X1 = kernalData.MulSkill_X1;
+            PlayerKernalDataProxy._Instant.MulSkill_X2 = kernalData.MulSkill_X2;
+            PlayerKernalDataProxy._Instant.MulSkill_X3 = kernalData.MulSkill_X3;
+            PlayerKernalDataProxy._Instant.MulSkill_X4 = kernalData.MulSkill_X4;
+            PlayerKernalDataProxy._Instant.MulSkill_X5 = kernalData.MulSkill_X5;
         }catch
         {
             this.ResetTOXML_KernalData();
@@ -642,6 +662,17 @@ public class SaveAndLoading : MonoBehaviour  {
             PlayerFamingDataProxy.GetInstance().FlowerYear = PlayerFarmingData.FlowerYear;
             PlayerFamingDataProxy.GetInstance().FlowerTitleYear = PlayerFarmingData.FlowerTitleYear;
             PlayerFamingDataProxy.GetInstance().FlowerSpeed = PlayerFarmingData.FlowerSpeed;
+            PlayerFamingDataProxy.GetInstance().DevourNum = PlayerFarmingData.DevourNum;
+            PlayerFamingDataProxy.GetInstance().LucidumIndex = PlayerFarmingData.LucidumIndex;
+            PlayerFamingDataProxy.GetInstance().GinsengIndex = PlayerFarmingData.GinsengIndex;
+            PlayerFamingDataProxy.GetInstance().LitchiIndex = PlayerFarmingData.LitchiIndex;
+            PlayerFamingDataProxy.GetInstance().PumpkinIndex = PlayerFarmingData.PumpkinIndex;
+            PlayerFamingDataProxy.GetInstance().DurianIndex = PlayerFarmingData.DurianIndex;
+            PlayerFamingDataProxy.GetInstance().PitayaIndex = PlayerFarmingData.PitayaIndex;
+            PlayerFamingDataProxy.GetInstance().BromelIndex = PlayerFarmingData.BromelIndex;
+            PlayerFamingDataProxy.GetInstance().MangoIndex = PlayerFarmingData.MangoIndex;
+            PlayerFamingDataProxy.GetInstance().LongcaoIndex = PlayerFarmingData.LongcaoIndex;
+            PlayerFamingDataProxy.GetInstance().FlowerIndex = PlayerFarmingData.FlowerIndex;
         }
         catch
         {

@@ -2101,9 +2101,8 @@ namespace View
                 
                 SaveAndLoading.GetInstance().SaveGameProcess();
 
-                // Passes this screen's own object, which is neither max button, so BtnMax does not
-                // flip the mode here.
-                BtnMax(this.gameObject);
+                // Passes the video button's object, so BtnMax switches to max watering.
+                BtnMax(Btn_VideoMax.gameObject);
 
                 Btn_UnlockMax.gameObject.SetActive(false);
                 CloseTipsGoods();

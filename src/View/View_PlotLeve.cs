@@ -1710,19 +1710,19 @@ namespace View
 
             float FlowerYearProduce = PlayerFamingDataProxy.GetInstance().DisplayFlowerProduce();//仙草10
 
-            float LucidumUpgdateNum = LucidumYearProduce * 0f;
-            float GinsengUpgdateNum = GinsengYearProduce * 0f;
-            float LitchiUpgdateNum = LitchiYearProduce * 0f;
+            float LucidumUpgdateNum = LucidumYearProduce * 0.1f;
+            float GinsengUpgdateNum = GinsengYearProduce * 0.1f;
+            float LitchiUpgdateNum = LitchiYearProduce * 0.1f;
 
-            float PumpkinUpgdateNum = PumpkinYearProduce * 0f;
-            float DurianUpgdateNum = DurianYearProduce * 0f;
-            float PitayaUpgdateNum = PitayaYearProduce * 0f;
+            float PumpkinUpgdateNum = PumpkinYearProduce * 0.1f;
+            float DurianUpgdateNum = DurianYearProduce * 0.1f;
+            float PitayaUpgdateNum = PitayaYearProduce * 0.1f;
 
-            float BromelUpgdateNum = BromelYearProduce * 0f;
-            float MangoUpgdateNum = MangoYearProduce * 0f;
-            float LongcaoUpgdateNum = LongcaoYearProduce * 0f;
+            float BromelUpgdateNum = BromelYearProduce * 0.1f;
+            float MangoUpgdateNum = MangoYearProduce * 0.1f;
+            float LongcaoUpgdateNum = LongcaoYearProduce * 0.1f;
 
-            float FlowerUpgdateNum = FlowerYearProduce * 0f;
+            float FlowerUpgdateNum = FlowerYearProduce * 0.1f;
 
             PlayerFamingDataProxy.GetInstance().IncreaseLucidumProduce(LucidumUpgdateNum);
             PlayerFamingDataProxy.GetInstance().IncreaseGinsengProduce(GinsengUpgdateNum);

@@ -542,10 +542,10 @@ namespace View
         {
             // Plays the shared reward sound through AudioFxManager, not the Aud_HuoDe clip field.
             AudioFxManager.instance.Ui_HuoDeSound.Play();
-            // The state is advanced before the switch, so each case is keyed by the new state:
-            // claiming Task1 moves to Task2 and the Task2 case adds 100; claiming Task9 moves to
-            // Task10 and adds 1000. A claim that moves into Task11 or later matches no case, so
-            // the state advances with no money added.
+            // The state is advanced before the switch, so each case is keyed by the new state and
+            // pays the claimed task's reward: claiming Task1 moves to Task2 and the Task2 case adds
+            // 100; claiming Task10 moves to Task11 and adds 1000. A claim that moves into Task12 or
+            // later matches no case, so the state advances with no money added.
             EnterNextTask();
 
             switch (GlobalParaMgr.TaskState)
@@ -591,6 +591,10 @@ namespace View
                     Ctrl_Farming.Instance.Add_Money(800);
                     break;
                 case TaskStateStep.Task10:
+                    StartCoroutine("AniRewardMoneyUI");
+                    Ctrl_Farming.Instance.Add_Money(800);
+                    break;
+                case TaskStateStep.Task11:
                     StartCoroutine("AniRewardMoneyUI");
                     Ctrl_Farming.Instance.Add_Money(1000);
                     break;

@@ -40,6 +40,7 @@ namespace UnityEngine
             delayed.Clear();
             Errors.Clear();
             pendingScene = null;
+            RedirectNextLoad = null;
             ActiveScene = "";
             suspended = 0;
             Time.timeScale = 1f;
@@ -62,7 +63,14 @@ namespace UnityEngine
             foreach (Transform t in go.transform.children.ToList()) Walk(t.gameObject, all);
         }
 
-        internal static void LoadScene(string name) { pendingScene = name; }
+        /// <summary>When set, the next scene load the game asks for goes to this scene instead (once).</summary>
+        public static string RedirectNextLoad;
+
+        internal static void LoadScene(string name)
+        {
+            pendingScene = RedirectNextLoad ?? name;
+            RedirectNextLoad = null;
+        }
 
         /// <summary>Unloads the scene (keeping DontDestroyOnLoad objects) and builds the named one.</summary>
         public static void LoadSceneNow(string name)

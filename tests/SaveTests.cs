@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    public class SaveAndStartTests
+    public class SaveTests
     {
         [Fact]
         public void SaveThenLoadRoundTripsChangedValues()
