@@ -22,7 +22,7 @@ namespace Player
         private static void Loading()
         {
             GameObject keep = Obj("_KeepModeData", null, Tag.Tag_KeepData);
-            Add<Ctrl_KeepModeData>(keep);
+            keep.AddComponent<Ctrl_KeepModeData>();
             Add<OfflineTimeManager>(keep);
             Add<GameData_StatisticalAnalysi>(keep);
             Add<AudioFxManager>(keep);

@@ -21,7 +21,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> pendingDestroy = new List<GameObject>();
         private static readonly List<(float at, Action act)> delayed = new List<(float, Action)>();
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-        private static int suspended;
+        internal static int suspended;
         private static string pendingScene;
 
         /// <summary>Builds the named scene's objects; throws for an unknown name.</summary>
@@ -255,8 +255,12 @@ namespace UnityEngine
         {
             if (type == typeof(GameObject))
             {
-                GameObject go = EngineHost.PrefabProvider?.Invoke(path) ?? new GameObject(path);
+                GameObject go;
+                EngineHost.suspended++;
+                try { go = EngineHost.PrefabProvider?.Invoke(path) ?? new GameObject(path); }
+                finally { EngineHost.suspended--; }
                 go.isAsset = true;
+                EngineHost.roots.Remove(go);
                 return go;
             }
             if (type == typeof(TextAsset))
