@@ -33,7 +33,7 @@ namespace Player
             return go;
         }
 
-        /// <summary>A juling task row: icon, name, price, -, and the button.</summary>
+        /// <summary>A juling task row: icon, name, price, -, and the button (its lock image, its label).</summary>
         private static GameObject JulingRow()
         {
             GameObject go = new GameObject("Img_Tiao_BG");
@@ -44,6 +44,7 @@ namespace Player
             Scenes.Obj<Image>("Img_Line", go.transform);
             Button btn = Scenes.Obj<Button>("Btn_Juling", go.transform);
             btn.gameObject.AddComponent<Image>();
+            Scenes.Obj<Image>("Img_Lock", btn.transform);
             Scenes.Obj<Text>("Txt_Btn", btn.transform);
             return go;
         }

@@ -109,7 +109,7 @@ namespace Game.Tests
         {
             SavedGameAtFarm(() => PlayerPrefs.SetString("LastTime", DateTime.Now.AddMinutes(-minutesAway).ToBinary().ToString()));
             float before = PlayerExtanlDataProxy.GetInstance().GetVitalityNum();
-            if (button != null) { TestHost.Run("click " + button); TestHost.Run("wait 2"); }
+            if (button != null) { TestHost.Run("click " + button); TestHost.Run("wait 2.5"); }
             return before;
         }
 

@@ -66,9 +66,9 @@ namespace Player
 
             // The max button, the unlock-max button and the tip with its video button.
             Part(farm, "Text_Max", Part(farm, "But_Max", farm.transform).transform);
-            GameObject tipBG = Group(farm, "GoTipsBG", farm.transform, false, "Img_Icon", "Txt_TipsIcon_1", "Txt_written", "Txt_Tipstex", "Btn_VideoMax");
+            Group(farm, "GoTipsBG", farm.transform, "Img_Icon", "Txt_TipsIcon_1", "Txt_written", "Txt_Tipstex", "Btn_VideoMax");
             // The unlock and decade tip, and the celebration of every unlocked herb.
-            Group(tips, "Go_TipsReward", tips.transform, false, "Img_RewarIcon", "Tex_Gassyear", "Tex_RewardNum", "Text_Tisheng");
+            Group(tips, "Go_TipsReward", tips.transform, "Img_RewarIcon", "Tex_Gassyear", "Tex_RewardNum", "Text_Tisheng");
             Fill(tips);
             Hide(tips, "Go_TipsDevour", "Go_TipsEffct");
             Fill(model);
@@ -84,10 +84,10 @@ namespace Player
             npc.GoDialogBG = box;
             npc.SRmianScorll = scroll;
             Part(npc, "Btn_Tips", farm.Img_Icon.transform);
-            Group(npc, "goFWC", npc.transform, false, "Btn_FWC", "Txt_FWC");
-            Group(npc, "goEfc_GuideEfc", npc.transform, false, "Btn_Guide");
-            Group(npc, "goEfc_Guide_Task", npc.transform, false, "Btn_Guide_Task");
-            Group(npc, "goEfc_Guide_Reward", npc.transform, false, "Btn_Guide_Reward");
+            Group(npc, "goFWC", npc.transform, "Btn_FWC", "Txt_FWC");
+            Group(npc, "goEfc_GuideEfc", npc.transform, "Btn_Guide");
+            Group(npc, "goEfc_Guide_Task", npc.transform, "Btn_Guide_Task");
+            Group(npc, "goEfc_Guide_Reward", npc.transform, "Btn_Guide_Reward");
             Fill(npc);
             Hide(npc, "goChaCha", "goEfc_GetViality", "go_Guide_Ginseng", "go_Guide_Litchi", "go_GIF1", "go_GIF2");
             Obj<GuideNewManger>("GuideNewManger", dialog.transform);
@@ -97,19 +97,19 @@ namespace Player
 
             // The quest panel: the goal slider and its open button outside, the task inside.
             View_TargetAndBtn quest = Obj("View_TargetAndBtn").AddComponent<View_TargetAndBtn>();
-            Group(quest, "Go_Task_Item", quest.transform, false, "Btn_TaskClose", "Sli_TaskBig", "Go_Task_Finish", "Img_TaskPhoto", "Tex_TaskContent", "Img_RewardIcon", "Tex_TaskRewardNum", "Btn_Task");
+            Group(quest, "Go_Task_Item", quest.transform, "Btn_TaskClose", "Sli_TaskBig", "Go_Task_Finish", "Img_TaskPhoto", "Tex_TaskContent", "Img_RewardIcon", "Tex_TaskRewardNum", "Btn_Task");
             Part(quest, "Tet_TaskBtnInfo", quest.Btn_Task.transform);
             Fill(quest);
             Hide(quest, "GO_AniRewardMoney");
 
             // The bag's time reward: its tab with the countdown, the guide, the panel (countdown or claim).
             Ctrl_TimeReward time = Obj("TimeReward").AddComponent<Ctrl_TimeReward>();
-            Group(time, "Go_TimeReward", time.transform, false, "Btn_OpenRewardItem", "Tex_FarmingCDTex", "Ef_RewardTips");
+            Group(time, "Go_TimeReward", time.transform, "Btn_OpenRewardItem", "Tex_FarmingCDTex", "Ef_RewardTips");
             time.Tex_FarmingCDTex.gameObject.tag = Tag.Tag_Tex_CDFarming;
-            Group(time, "Go_Guide_TimeReward", time.transform, false, "Img_Guid", "Btn_Guid");
-            GameObject timeItem = Group(time, "Go_TimeRewardItem", time.transform, false, "Btn_CloseRewardItem", "Go_Guide_TimeRewardToItme");
-            Group(time, "Go_RewardItem_CDui", timeItem.transform, false, "Tex_FarmingCDTexToItem");
-            Group(time, "Go_RewardItem_Rewardui", timeItem.transform, false, "Tex_FarmingRewardNum", "Btn_RewardReceive");
+            Group(time, "Go_Guide_TimeReward", time.transform, "Img_Guid", "Btn_Guid");
+            GameObject timeItem = Group(time, "Go_TimeRewardItem", time.transform, "Btn_CloseRewardItem", "Go_Guide_TimeRewardToItme");
+            Group(time, "Go_RewardItem_CDui", timeItem.transform, "Tex_FarmingCDTexToItem");
+            Group(time, "Go_RewardItem_Rewardui", timeItem.transform, "Tex_FarmingRewardNum", "Btn_RewardReceive");
             Hide(time, "Go_Guide_TimeRewardToItme");
             Fill(time);
             Hide(time, "Ef_RewardToItem");
@@ -117,14 +117,14 @@ namespace Player
             // The bag's video reward: its open button with the animated icon, the panel, the tip.
             Ctrl_ViodeReward video = Obj("ViodeReward").AddComponent<Ctrl_ViodeReward>();
             Part(video, "Go_Icon", Part(video, "Btn_OpenViodeReward", video.transform).transform).AddComponent<Animator>();
-            Group(video, "Go_ViodeRewardUi", video.transform, false, "Tex_ViodeReward", "Tex_ViodeRewardNum", "Tex_RewardVitalityNum", "Btn_GetReward", "Btn_CloseViodeReward");
-            Group(video, "Go_TipsItem", video.transform, false, "Img_Tips", "Tex_TipsContent");
+            Group(video, "Go_ViodeRewardUi", video.transform, "Tex_ViodeReward", "Tex_ViodeRewardNum", "Tex_RewardVitalityNum", "Btn_GetReward", "Btn_CloseViodeReward");
+            Group(video, "Go_TipsItem", video.transform, "Img_Tips", "Tex_TipsContent");
             Fill(video);
             Hide(video, "Ef_RewardToItem");
 
             // The offline-reward panel.
             View_OfflineTime offline = Obj("OfflineTime").AddComponent<View_OfflineTime>();
-            Group(offline, "Go_OfflineTime", offline.transform, false, "Txt_Hour", "Txt_Minute", "Txt_Second", "Txt_VitalityNum", "Btn_Confirm", "Btn_video", "Btn_Close");
+            Group(offline, "Go_OfflineTime", offline.transform, "Txt_Hour", "Txt_Minute", "Txt_Second", "Txt_VitalityNum", "Btn_Confirm", "Btn_video", "Btn_Close");
             Fill(offline);
             Hide(offline, "Efc_RewardViality");
         }
@@ -143,12 +143,12 @@ namespace Player
             return go;
         }
 
-        /// <summary>A panel child set into the owner's field, holding the named fields' children; shown or hidden.</summary>
-        private static GameObject Group(Component owner, string field, Transform parent, bool active, params string[] inside)
+        /// <summary>A hidden panel child set into the owner's field, holding the named fields' children.</summary>
+        private static GameObject Group(Component owner, string field, Transform parent, params string[] inside)
         {
             GameObject go = Part(owner, field, parent);
             foreach (string f in inside) Part(owner, f, go.transform);
-            go.SetActive(active);
+            go.SetActive(false);
             return go;
         }
 

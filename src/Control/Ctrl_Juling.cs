@@ -92,9 +92,8 @@ namespace Control
         float CurrenVitalltyNum;
         /// <summary>
         /// Locks or unlocks only the first row and needs at least one row, since it reads index 0.
-        /// The id comes from the last three characters of the row name, and 5*id-2 is where that
-        /// id's cost sits when the table starts at record 1: id 12 fills indices 55 to 59 and its
-        /// cost is at 58.
+        /// The id comes from the last three characters of the row name, and its cost is the entry
+        /// just before the id in ArrayTask, wherever finished records have shifted it.
         /// </summary>
         void GetArryItem()
         {
@@ -105,7 +104,7 @@ namespace Control
             Image holdImg = btn.transform.GetChild(0).GetComponent<Image>();
                 string ArryId = ListItem.name;
                 string ArryIndexID = ArryId.Substring(ArryId.Length - 3);  
-                int ArryEndIndex = int.Parse(ArryIndexID) * 5-2;
+                int ArryEndIndex = ArrayTask.IndexOf(float.Parse(ArryIndexID)) - 1;
                float ArryVaule =(float)ArrayTask[ArryEndIndex];          
                 // Vitality equal to the cost counts as affordable.
                 if (CurrenVitalltyNum >= ArryVaule)

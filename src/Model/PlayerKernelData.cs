@@ -55,10 +55,10 @@ public class PlayerKernalData {
             _FloAttack = value;
             if (evePlayerKernalData != null) {
                 // Power is derived only here, as Attack * 72: Attack 5 gives Power 360. It is
-                // recomputed only when a listener is attached, and it raises no "Power"
-                // notification of its own. Until Attack is set with a listener present, Power
-                // keeps its old value.
-                _FloPower = Attack * 72f;
+                // recomputed only when a listener is attached, and its setter raises the "Power"
+                // notification. Until Attack is set with a listener present, Power keeps its old
+                // value.
+                Power = Attack * 72f;
                 Global.KayValuesUpdate kv = new Global.KayValuesUpdate ("Attack", Attack);
                 evePlayerKernalData (kv);
             }
@@ -691,8 +691,8 @@ public class PlayerKernalDataProxy : PlayerKernalData {
     /// <summary>
     /// Each property is assigned its own value so that its setter fires once. Listeners then
     /// receive every stat, for example after construction, which raises no events. The values do
-    /// not change. Power gets no notification of its own, but Attack's setter re-derives it when a
-    /// listener is present.
+    /// not change. Power is not reassigned here, but Attack's setter re-derives it (raising "Power")
+    /// when a listener is present.
     /// </summary>
     public void DisplayAllOriginalValues () {
         Health = Health;

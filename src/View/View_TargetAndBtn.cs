@@ -375,8 +375,9 @@ namespace View
             if (CurGass >= NeedGassNum)
             {
                 // Clearing the flag right after showing the dialog stops the ten-frame poll from
-                // starting the guide dialog again on the next check while the goal stays met.
-                if (GlobalParaMgr.Is_FarmingGuide)
+                // starting the guide dialog again on the next check while the goal stays met. The
+                // dialog exists only on the visit that plays the first-visit tutorial.
+                if (GlobalParaMgr.Is_FarmingGuide && NPCDialogs_InFarming.Instance != null)
                 {
                     DisplayGuideDialogs();
                     GlobalParaMgr.Is_FarmingGuide = false;
