@@ -131,6 +131,9 @@ namespace Control
 
             //界面初始化显示
             InstansUIDisplay();
+            // A breakthrough pays for the cached level minus one, so later visits advance it here
+            // as the first visit does below.
+            if (!GlobalParaMgr.Is_XiuLianUI) EnterNextState();
 
             //进入金丹时开启按钮
             yield return new WaitForSeconds(0.5f);
