@@ -699,9 +699,9 @@ namespace Control
         /// <param name="go"></param>
         private void ClickSkip(GameObject go)
         {
-            // Set before the rerun so the dialogue cases that are still waiting skip their own
-            // hang-up and skill start.
+            // The running lines stop here; the rerun with None starts hang-up and the skill.
             _isSkip = true;
+            StopCoroutine("LoadLeveDiaslogConfig");
             CloseDiaslogUI();
             // Rerunning with None starts hang-up and the skill at once, except in scene 1_1.
             _LeveDiaslogConfig = LeveDiaslogConfig.None;

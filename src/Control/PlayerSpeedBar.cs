@@ -1,13 +1,12 @@
 /*
  * The player's speed bar in battle. Every other frame it shows the player's extra speed over the
  * maximum (Ctrl_BaseProperty._FloAddSpeed / MaxSpeed). Once the bar is full outside the speed
- * mode, the full image shows; a click on it starts the speed mode (View_BattleSpecialSpeed), and
- * the mode's exits close the image again through ColseSliderFullImg.
+ * mode, the full image shows and the speed mode starts (View_BattleSpecialSpeed); the mode's exits
+ * close the image again through ColseSliderFullImg.
  */
 using UnityEngine;
 using UnityEngine.UI;
 using Global;
-using Kernal;
 using View;
 
 namespace Control
@@ -17,7 +16,7 @@ namespace Control
         public static PlayerSpeedBar _Instance;
 
         public Slider Slider_Speed;                 //速度条
-        public Image Img_SliderFull;                //速度满的提示图, 点击进入暴体加速
+        public Image Img_SliderFull;                //速度满的提示图, 速度满时进入暴体加速
 
         private Ctrl_BaseProperty _PlayerProperty;
 
@@ -30,7 +29,6 @@ namespace Control
         {
             _PlayerProperty = GameObject.FindGameObjectWithTag(Tag.Player).GetComponent<Ctrl_BaseProperty>();
             Img_SliderFull.gameObject.SetActive(false);
-            EventTriggerListener.Get(Img_SliderFull.gameObject).onClick += ClickSliderFull;
         }
 
         void Update()
@@ -41,15 +39,8 @@ namespace Control
                 if (_PlayerProperty._FloAddSpeed >= _PlayerProperty.MaxSpeed && !View_BattleSpecialSpeed._Instance.ToIsSpeed)
                 {
                     Img_SliderFull.gameObject.SetActive(true);
+                    View_BattleSpecialSpeed._Instance.StartSpeedTime();
                 }
-            }
-        }
-
-        private void ClickSliderFull(GameObject go)
-        {
-            if (!View_BattleSpecialSpeed._Instance.ToIsSpeed)
-            {
-                View_BattleSpecialSpeed._Instance.StartSpeedTime();
             }
         }
 

@@ -253,11 +253,9 @@ namespace View
                     _FloCurrentSpeed = _GoPlayer.gameObject.GetComponent<Control.Ctrl_BaseProperty>()._FloAddSpeed;
                     _FloMaxSpeed = _GoPlayer.gameObject.GetComponent<Control.Ctrl_BaseProperty>().MaxSpeed;
                     _UISlider.value = _FloCurrentSpeed / _FloMaxSpeed;
-                    // This exit check runs even when boosting is off. While the player's speed
-                    // stays at or below 2% of the maximum, it repeats on every even frame and
-                    // resets timeScale to 1.3 each time. With a maximum of 100, the threshold is
-                    // 2.
-                    if (_FloCurrentSpeed <= _FloMaxSpeed * 0.02)                        //速度降至最大值的0.02时直接进行完全退出
+                    // While boosting, once the player's speed falls to 2% of the maximum the mode
+                    // ends and timeScale goes to 1.3. With a maximum of 100, the threshold is 2.
+                    if (_isSpeed && _FloCurrentSpeed <= _FloMaxSpeed * 0.02)                        //速度降至最大值的0.02时直接进行完全退出
                     {
                         CloseSpecialSpeedState();
                         mySpeed = 1.3f;
