@@ -55,7 +55,8 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target is Component c ? c.gameObject : target as GameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
+            while (go != null && go.transform.parent != null) go = go.transform.parent.gameObject;
+            if (go != null) go.keepOnLoad = true;
         }
 
         public static T Instantiate<T>(T original) where T : Object
@@ -126,8 +127,6 @@ namespace UnityEngine
             else if (was && !now) EngineHost.Deactivate(this);
         }
 
-        public bool CompareTag(string t) { return tag == t; }
-
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type type)
@@ -182,13 +181,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject Find(string name)
-        {
-            foreach (GameObject go in EngineHost.AllObjects())
-                if (go.name == name && go.activeInHierarchy) return go;
-            return null;
-        }
-
         /// <summary>A copy of this object tree and its components (fields copied by value).</summary>
         internal GameObject Clone(Transform parent)
         {
@@ -225,7 +217,6 @@ namespace UnityEngine
         public Transform transform { get { return gameObject.transform; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
     }
 
     public class Transform : Component, IEnumerable
@@ -238,7 +229,6 @@ namespace UnityEngine
 
         public Transform parent { get { return _parent; } set { SetParent(value); } }
 
-        public Transform root { get { return _parent == null ? this : _parent.root; } }
 
         public int childCount { get { return children.Count; } }
 
@@ -247,8 +237,6 @@ namespace UnityEngine
             get { return _parent == null ? localPosition : _parent.position + localPosition; }
             set { localPosition = _parent == null ? value : value - _parent.position; }
         }
-
-        public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
 
         public Quaternion rotation
         {
@@ -302,12 +290,11 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 anchoredPosition;
-        public Vector2 sizeDelta;
 
         internal override void CopyFrom(Transform t)
         {
             base.CopyFrom(t);
-            if (t is RectTransform r) { anchoredPosition = r.anchoredPosition; sizeDelta = r.sizeDelta; }
+            if (t is RectTransform r) anchoredPosition = r.anchoredPosition;
         }
     }
 
@@ -338,14 +325,12 @@ namespace UnityEngine
     {
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal readonly string methodName;
-        internal readonly MonoBehaviour owner;
         internal float waitUntil = -1f;
         internal bool done;
         internal readonly int startFrame = Time.frameCount;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(IEnumerator routine, string methodName)
         {
-            this.owner = owner;
             this.methodName = methodName;
             stack.Push(routine);
         }
@@ -405,7 +390,7 @@ namespace UnityEngine
 
         private Coroutine StartCoroutine(IEnumerator routine, string methodName)
         {
-            Coroutine c = new Coroutine(this, routine, methodName);
+            Coroutine c = new Coroutine(routine, methodName);
             coroutines.Add(c);
             if (!c.Step()) coroutines.Remove(c);
             return c;
@@ -433,6 +418,5 @@ namespace UnityEngine
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add((methodName, Time.time + time, repeatRate)); }
 
-        public void CancelInvoke() { invokes.Clear(); }
     }
 }

@@ -302,8 +302,6 @@ namespace UnityEngine
             d[key] = value;
             File.WriteAllLines(FilePath, d.Select(kv => Uri.EscapeDataString(kv.Key) + "\t" + Uri.EscapeDataString(kv.Value)));
         }
-
-        public static bool HasKey(string key) { return Read().ContainsKey(key); }
     }
 
     public static class Debug
@@ -346,8 +344,6 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static Scene GetActiveScene() { return new Scene { name = EngineHost.ActiveScene }; }
-
-        public static void LoadScene(string name) { EngineHost.LoadScene(name); }
 
         public static AsyncOperation LoadSceneAsync(string name)
         {

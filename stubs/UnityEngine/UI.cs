@@ -13,16 +13,13 @@ namespace UnityEngine.UI
         public Material material = new Material();
     }
 
-    public class MaskableGraphic : Graphic { }
-
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
-        public Sprite sprite;
         public Sprite overrideSprite;
         public float fillAmount = 1f;
     }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
     }
@@ -37,13 +34,11 @@ namespace UnityEngine.UI
 
     public class Slider : Selectable
     {
-        public float minValue = 0f;
-        public float maxValue = 1f;
         private float _value;
         public float value
         {
             get { return _value; }
-            set { _value = value < minValue ? minValue : value > maxValue ? maxValue : value; }
+            set { _value = value < 0f ? 0f : value > 1f ? 1f : value; }
         }
     }
 
@@ -57,7 +52,6 @@ namespace UnityEngine.UI
     public class CanvasGroup : Behaviour
     {
         public bool blocksRaycasts = true;
-        public float alpha = 1f;
     }
 }
 
