@@ -26,9 +26,14 @@ namespace Player
         private static void Practice()
         {
             TopBar();
-            MenuBar();
+            GlobalGotoScene menu = MenuBar();
             Settings();
-            Ctrl_Practice practice = Obj<Ctrl_Practice>("Practice");
+            // Its menu-bar buttons are the menu bar's own.
+            Ctrl_Practice practice = Obj("Practice").AddComponent<Ctrl_Practice>();
+            practice.Btn_Practice = menu.Btn_Practice;
+            practice.Btn_Devour = menu.Btn_Devour;
+            practice.Btn_Skills = menu.Btn_Skills;
+            Fill(practice);
             practice.Efc_UpgradeLeve.SetActive(false);
             View_PracticeGuideStep guide = Guide<View_PracticeGuideStep>(practice._GoGyude1);
             guide.GoSetp1_IMG.transform.SetParent(guide.GoBackground.transform);
