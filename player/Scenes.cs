@@ -71,17 +71,30 @@ namespace Player
         {
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                {
-                    if (f.GetValue(c) != null || f.FieldType.Assembly != typeof(GameObject).Assembly) continue;
-                    if (f.FieldType == typeof(GameObject)) f.SetValue(c, Obj(f.Name, c.transform));
-                    else if (typeof(Transform).IsAssignableFrom(f.FieldType)) f.SetValue(c, Obj(f.Name, c.transform).transform);
-                    else if (typeof(Component).IsAssignableFrom(f.FieldType))
-                    {
-                        GameObject child = Obj(f.Name, c.transform);
-                        if (typeof(UnityEngine.UI.Selectable).IsAssignableFrom(f.FieldType)) child.AddComponent<UnityEngine.UI.Image>();
-                        f.SetValue(c, child.AddComponent(f.FieldType));
-                    }
-                }
+                    if (f.GetValue(c) == null && f.FieldType.Assembly == typeof(GameObject).Assembly
+                        && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType)))
+                        Part(c, f.Name, c.transform);
+        }
+
+        /// <summary>A child named after the owner's field, holding the field's component (a Button also gets an Image), set into the field.</summary>
+        public static GameObject Part(Component owner, string field, Transform parent)
+        {
+            GameObject go = Obj(field, parent);
+            Type type = owner.GetType().GetField(field).FieldType;
+            if (type != typeof(GameObject))
+            {
+                if (typeof(UnityEngine.UI.Selectable).IsAssignableFrom(type)) go.AddComponent<UnityEngine.UI.Image>();
+                go.AddComponent(type);
+            }
+            Set(owner, field, go);
+            return go;
+        }
+
+        /// <summary>Sets the owner's field to the object or to its component of the field's type.</summary>
+        public static void Set(Component owner, string field, GameObject go)
+        {
+            FieldInfo f = owner.GetType().GetField(field);
+            f.SetValue(owner, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
         }
 
         /// <summary>Makes sure the object has at least n children, each holding the components given.</summary>

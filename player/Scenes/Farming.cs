@@ -6,7 +6,6 @@
  * NPCDialogs_InFarming, the dialog box and GuideNewManger); the quest panel; the bag's time and
  * video rewards; and the offline-reward panel that OfflineTimeManager refreshes.
  */
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Control;
@@ -129,20 +128,6 @@ namespace Player
             Hide(offline, "Efc_RewardViality");
         }
 
-        /// <summary>A child named after the owner's field, holding the field's component (a Button also gets an Image), set into the field.</summary>
-        private static GameObject Part(Component owner, string field, Transform parent)
-        {
-            GameObject go = Obj(field, parent);
-            System.Type type = owner.GetType().GetField(field).FieldType;
-            if (type != typeof(GameObject))
-            {
-                if (typeof(Selectable).IsAssignableFrom(type)) go.AddComponent<Image>();
-                go.AddComponent(type);
-            }
-            Set(owner, field, go);
-            return go;
-        }
-
         /// <summary>A hidden panel child set into the owner's field, holding the named fields' children.</summary>
         private static GameObject Group(Component owner, string field, Transform parent, params string[] inside)
         {
@@ -150,13 +135,6 @@ namespace Player
             foreach (string f in inside) Part(owner, f, go.transform);
             go.SetActive(false);
             return go;
-        }
-
-        /// <summary>Sets the owner's field to the object or to its component of the field's type.</summary>
-        private static void Set(Component owner, string field, GameObject go)
-        {
-            FieldInfo f = owner.GetType().GetField(field);
-            f.SetValue(owner, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
         }
 
         /// <summary>Hides the objects of the owner's GameObject fields.</summary>
