@@ -138,12 +138,33 @@ public class GameData_StatisticalAnalysi : MonoBehaviour
     /// </summary>
     private void ReturnAbsToLevel()
     {
-        if (Ctrl_LeverConfig1_1.Instance != null) Ctrl_LeverConfig1_1.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig1_2.Instance != null) Ctrl_LeverConfig1_2.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig1_3.Instance != null) Ctrl_LeverConfig1_3.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig1_4.Instance != null) Ctrl_LeverConfig1_4.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig1_5.Instance != null) Ctrl_LeverConfig1_5.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig_SetUp.Instance != null) Ctrl_LeverConfig_SetUp.Instance.ReturnAbs();
-        else if (Ctrl_LeverConfig_SetUpModify.Instance != null) Ctrl_LeverConfig_SetUpModify.Instance.ReturnAbs();
+        if (Ctrl_LeverConfig1_1.Instance != null)
+        {
+            Ctrl_LeverConfig1_1.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig1_2.Instance != null)
+        {
+            Ctrl_LeverConfig1_2.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig1_3.Instance != null)
+        {
+            Ctrl_LeverConfig1_3.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig1_4.Instance != null)
+        {
+            Ctrl_LeverConfig1_4.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig1_5.Instance != null)
+        {
+            Ctrl_LeverConfig1_5.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig_SetUp.Instance != null)
+        {
+            Ctrl_LeverConfig_SetUp.Instance.ReturnAbs();
+        }
+        else if (Ctrl_LeverConfig_SetUpModify.Instance != null)
+        {
+            Ctrl_LeverConfig_SetUpModify.Instance.ReturnAbs();
+        }
     }
 }

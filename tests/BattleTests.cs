@@ -227,6 +227,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AShieldRaisedAfterAHitLandedStaysForTheNextAttack()
+        {
+            Enter("3_BattleScene1_1");
+            TestHost.Run("click Btn_skip");
+            Enemy()._FloCurrenHealth = 1e6f;
+            float before = Player()._FloCurrenHealth;
+            TestHost.Run("click But_HangUp");
+            for (int i = 0; i < 300 && Player()._FloCurrenHealth == before; i++) TestHost.Run("wait 0.1");
+            Ctrl_PlayerAnimation._Instance.Skill_Invincibleo();
+            float health = Player()._FloCurrenHealth;
+
+            for (int i = 0; i < 300 && Ctrl_PlayerAnimation._Instance.IsInvincible; i++) TestHost.Run("wait 0.1");
+
+            Assert.Equal("-Miss", Player().transform.GetChild(4).GetComponent<Text>().text);
+            Assert.Equal(health, Player()._FloCurrenHealth);
+        }
+
+        [Fact]
         public void AFullSpeedBarStartsSpeedModeWhichDrainsAndEnds()
         {
             Enter("3_BattleScene1_1");

@@ -46,10 +46,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LaterVisitsChargeEachLevelsOwnPrice()
+        public void LaterVisitsChargeEachLevelsOwnPricePastLevelFive()
         {
             TestHost.Fresh();
             GlobalParaMgr.Is_XiuLianUI = false;
+            GlobalParaMgr.Is_XiuLianGuide = false;
             TestHost.Start("4_Practice", false);
             PlayerExtanlDataProxy.GetInstance().AddVitalityNum(1000f);
             TestHost.Run("wait 0.6");
@@ -60,6 +61,16 @@ namespace Game.Tests
             Assert.Equal(2, PlayerExtanlDataProxy.GetInstance().GetLevel());
             Assert.Equal(940, PlayerExtanlDataProxy.GetInstance().GetMoneyNum());
             Assert.Equal("100.00", Txt("Txt_NeedMoney").text);
+
+            PlayerExtanlDataProxy.GetInstance().AddVitalityNum(10000f);
+            PlayerExtanlDataProxy.GetInstance().AddMoneyNum(1000);
+            for (int i = 0; i < 5; i++) { TestHost.Run("wait 1"); TestHost.Run("click Btn_Breach"); }
+            TestHost.Run("wait 1");
+
+            Assert.Equal(7, PlayerExtanlDataProxy.GetInstance().GetLevel());
+            Assert.Equal(1940 - 100 - 200 - 300 - 300 - 100, PlayerExtanlDataProxy.GetInstance().GetMoneyNum());
+            Assert.Equal("6000.00", Txt("Txt_NeedVitality").text);
+            Assert.Empty(EngineHost.Errors);
         }
 
         [Fact]

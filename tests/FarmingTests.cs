@@ -137,6 +137,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BackToSingleWateringTheGreyStateFollowsTheVitalityAgain()
+        {
+            AtFarm(() => GlobalParaMgr.Is_UnlockMax = true);
+            TestHost.Run("click But_Max");
+            TestHost.Run("wait 0.1");
+            TestHost.Run("click But_Lucidum");
+            TestHost.Run("wait 0.1");
+            Assert.False(Farm.But_Lucidum.interactable);
+            TestHost.Run("click But_Max");
+            Assert.Equal("x1", Text("Text_Max"));
+            int year = Herbs.DisplayLucidumYear();
+
+            Player.AddVitalityNum(1000);
+            TestHost.Run("wait 0.1");
+            TestHost.Run("click But_Lucidum");
+
+            Assert.Equal(year + 1, Herbs.DisplayLucidumYear());
+        }
+
+        [Fact]
         public void AThousandYearTitleKeepsTheWholeNumber()
         {
             AtFarm();

@@ -41,8 +41,7 @@ namespace Game.Tests
         /// <summary>Runs a command that loads a scene and gives the scene asked for (another helper's scene may not be built yet).</summary>
         private static string LoadBy(string command)
         {
-            try { TestHost.Run(command); }
-            catch (ArgumentException e) when (e.Message.StartsWith("unknown scene")) { }
+            TestHost.Run(command);
             return EngineHost.ActiveScene;
         }
 

@@ -23,7 +23,9 @@ namespace Player
             Obj<Text>("Txt_StrengthLevel", bar.transform, Tag.Tag_StrengthLevelTex);
             Obj<Slider>("Sli_Strength", bar.transform, Tag.Tag_SL_Strength);
             GameObject tips = Obj("Img_RemakeTips", bar.transform, Tag.Tag_RemakeTips);
-            Obj<Text>("Txt_RemakeTips", tips.transform, Tag.Tag_RemakeTipsTex);
+            Image tipsImage = Obj<Image>("Img_RemakeTipsBG", tips.transform);
+            Obj<Text>("Txt_RemakeTips", tipsImage.transform, Tag.Tag_RemakeTipsTex);
+            tipsImage.gameObject.SetActive(false);
             return bar;
         }
 

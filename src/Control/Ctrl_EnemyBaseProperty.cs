@@ -16,6 +16,9 @@ using View;
 
 namespace Control
 {
+    /// <summary>
+    /// 敌人属性：受击、反击和死亡结算
+    /// </summary>
     public class Ctrl_EnemyBaseProperty : BaseControl
     {
         public float ATK;
@@ -60,10 +63,14 @@ namespace Control
                 Ctrl_BaseProperty playerProperty = goPlayer.GetComponent<Ctrl_BaseProperty>();
                 GameObject goAttack = transform.GetChild(attackState == EnemyState.MoveAttack ? 0 : 2).gameObject;
                 goAttack.SetActive(true);
+                bool isShielded = Ctrl_PlayerAnimation._Instance.IsInvincible;
                 yield return StartCoroutine(PlayerHurtFuntionToBase((int)ATK, goPlayer, playerProperty));
                 goAttack.SetActive(false);
-                //无敌只挡一次攻击
-                Ctrl_PlayerAnimation._Instance.CloesInvincibleo();
+                //无敌只挡一次攻击: 只在这次攻击碰上无敌时关闭
+                if (isShielded)
+                {
+                    Ctrl_PlayerAnimation._Instance.CloesInvincibleo();
+                }
             }
             if (_CurrentState != EnemyState.Death)
             {

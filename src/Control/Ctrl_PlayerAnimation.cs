@@ -18,6 +18,9 @@ using View;
 
 namespace Control
 {
+    /// <summary>
+    /// 玩家战斗动作：攻击、神技和引导
+    /// </summary>
     public class Ctrl_PlayerAnimation : BaseControl
     {
         public static Ctrl_PlayerAnimation _Instance;

@@ -133,7 +133,10 @@ namespace Control
             InstansUIDisplay();
             // A breakthrough pays for the cached level minus one, so later visits advance it here
             // as the first visit does below.
-            if (!GlobalParaMgr.Is_XiuLianUI) EnterNextState();
+            if (!GlobalParaMgr.Is_XiuLianUI)
+            {
+                EnterNextState();
+            }
 
             //进入金丹时开启按钮
             yield return new WaitForSeconds(0.5f);
@@ -275,10 +278,10 @@ namespace Control
                     UpgradeRuleOperation(50f, 1f);
                     UpgradeUIDisplay("UI/Practice/Pra_00_Show_6");
                     //如果引导由49级跳转时
-                    if (_GoGyude1 != null && GlobalParaMgr.Is_XiuLianToLeve == true)
+                    if (_GoGyude1 != null && GlobalParaMgr.Is_XiuLianToLeve == true && View_PracticeGuideStep.Instance != null)
                     {
-                        // This branch runs only when the guide jumped here and the guide object
-                        // exists. It plays the guide sound, moves the guide to Step6, and clears
+                        // This branch runs only when the guide jumped here and the guide is on
+                        // screen. It plays the guide sound, moves the guide to Step6, and clears
                         // the flag so it runs once.
                         AudioRoleManager.instance.Lingzhi_24_2_Sound.Play();
                         DisplayDiudeBtn();
@@ -286,9 +289,8 @@ namespace Control
                         View_PracticeGuideStep.Instance.GetCheckLeveState();
                         GlobalParaMgr.Is_XiuLianToLeve = false;
                         yield return new WaitForSeconds(0.1f);
-                        // In this branch the cached level is advanced only after the short wait.
-                        EnterNextState();
                     }
+                    EnterNextState();
                     
                     break;
                 case Global.LevelName.Level_6:      //练气七层

@@ -11,6 +11,9 @@ using View;
 
 namespace Control
 {
+    /// <summary>
+    /// 玩家速度条：满了开启加速模式
+    /// </summary>
     public class PlayerSpeedBar : MonoBehaviour
     {
         public static PlayerSpeedBar _Instance;

@@ -12,6 +12,9 @@ using Kernal;
 
 namespace View
 {
+    /// <summary>
+    /// 攻击按钮冷却
+    /// </summary>
     public class View_ATKButtonCD : MonoBehaviour
     {
         public static View_ATKButtonCD _Instance;

@@ -589,7 +589,7 @@ namespace View
                     {
                         _Enable = false;
                         SingleClickAndConsume();
-                        Is_Btn = false;
+                        Is_Btn = true;
                         _BtnState = MainBtn.One;
                         Display_BtxMax();
                         Is_One = true;

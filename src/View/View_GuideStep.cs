@@ -4,8 +4,8 @@
  * coroutine that polls a list of IGuideTrigger objects. A tap on the sibling UI_Background image
  * only sets a flag. The next poll consumes that flag by calling RunOperation, which shows the
  * current step's image and advances _GuideStateStep. When a step is switched off, or Step4 is
- * reached, the background is hidden and the trigger leaves the list; GetCheckLeveState puts it
- * back in the list.
+ * reached, the background is hidden and the trigger leaves the list; GetCheckLeveState lets this
+ * same loop also poll the practice overlay.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -92,13 +92,13 @@ namespace View
         }
 
         /// <summary>
-        /// Adds this component to its own trigger list again, so taps drive it even after it
-        /// completed. It then starts another polling coroutine alongside the one from Start and
-        /// runs the current step once without waiting for a tap.
+        /// Adds the practice overlay's trigger to this component's list so this loop polls it too.
+        /// It then starts another polling coroutine alongside the one from Start and runs this
+        /// overlay's current step once without waiting for a tap.
         /// </summary>
         public void GetCheckLeveState()
         {
-            _LiLeveTrigger.Add(Instance);
+            _LiLeveTrigger.Add(View_PracticeGuideStep.Instance);
             StartCoroutine("CheckLeveState");
             RunOperation();
         }
