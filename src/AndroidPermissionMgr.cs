@@ -20,7 +20,7 @@ public static class AndroidPermissionMgr
 
     public static bool GetPermission(string type)
     {
-        bool boolPermission = false;
+        bool boolPermission = UnityEngine.Android.Permission.HasUserAuthorizedPermission(type);
         if (!UnityEngine.Android.Permission.HasUserAuthorizedPermission(type))
         {
            boolPermission= UnityEngine.Android.Permission.HasUserAuthorizedPermission(type);
