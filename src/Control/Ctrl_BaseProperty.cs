@@ -14,6 +14,7 @@ namespace Control
         public float MaxHealth;
         public float _FloCurrenHealth;
         MeState _CurrentState;
+        bool _IsAccounting;
         public MeState CurrentState
         {
             get { return _CurrentState; }
@@ -57,12 +58,13 @@ namespace Control
                     {
                         Ctrl_PlayerAnimation._Instance.GuideGodSikll_02();
                     }
-                    else
+                    else if (!_IsAccounting)
                     {
+                        _IsAccounting = true;
                         _CurrentState = MeState.Death;
                         // Started by string name, so the same name is needed to stop it. Health
-                        // stays low until the reset near the end, so later ticks can start this
-                        // again.
+                        // stays low until the reset near the end, so later ticks skip it while it
+                        // runs.
                         StartCoroutine("BattleAccount");
                     }
                 }
@@ -154,6 +156,7 @@ namespace Control
             _FloCurrenHealth = MaxHealth;
             
             _CurrentState = MeState.Idle;
+            _IsAccounting = false;
 
             yield return new WaitForSeconds(0.01f);
             // The delay lets the lose screen and the reset values settle before this object is
