@@ -373,6 +373,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AfterThreeStaminaClaimsTenComeByThemselvesAboutFourHundredSecondsLater()
+        {
+            AtFarm(() => { GlobalParaMgr.St_StrengthLastTime = Today; GlobalParaMgr.In_StrengthReceiveNum = 3; });
+            Player.DecreaseStrengthNum(20);
+            TestHost.Run("wait 395");
+            Assert.Equal(30, Player.GetStrengthNum());
+            TestHost.Run("wait 30");
+            Assert.Equal(40, Player.GetStrengthNum());
+        }
+
+        [Fact]
         public void PlantBubblesAndTheCelebrationShowOnlyForUnlockedHerbs()
         {
             AtFarm(() => GlobalParaMgr.Is_TipsDevour = true);

@@ -216,6 +216,7 @@ namespace Control
 		Text Tex_CDBtn;
 		float Farmingtimer;
 		Text Tex_FarmingCDBtn;
+		float strengthTimer;
 
 		/// <summary>
 		/// Countdown in seconds before the first automatic strength grant. AutoAddStrength shortens
@@ -275,11 +276,26 @@ namespace Control
 		}
 
 		/// <summary>
-		/// Drives three independent one-second countdowns. Each block runs only on even frames, so
-		/// Time.deltaTime from odd frames is never added.
+		/// Drives three independent one-second countdowns. Each block runs only on even frames, and
+		/// Time.deltaTime from odd frames is added to the accumulators at the top.
 		/// </summary>
 		void Update()
 		{
+			if (Time.frameCount % 2 != 0)
+			{
+				if (GlobalParaMgr.Is_TimeCD)
+				{
+					timer += Time.deltaTime;
+				}
+				if (GlobalParaMgr.Is_FarmingTimeCD)
+				{
+					Farmingtimer += Time.deltaTime;
+				}
+				if (is_addStrength)
+				{
+					strengthTimer += Time.deltaTime;
+				}
+			}
 			if (Time.frameCount % 2 == 0)
 			{//计算时间
 				if (GlobalParaMgr.Is_TimeCD)
@@ -289,10 +305,10 @@ namespace Control
 					// "1:02:05".
 					int hour = (int)(GlobalParaMgr.Flo_CountTime/(60*60));//求出时
 					int fen = (int)(GlobalParaMgr.Flo_CountTime/(60)); //求出分
-					// Only one hour is subtracted. A value of exactly 60 is left as is and handled
+					// Whole hours are removed. A value of exactly 60 is left as is and handled
 					// by the fen == 60 branch, which prints ":00:".
 					if(fen >60 ){
-						fen -= 60;
+						fen %= 60;
 					}
 					// Taken before the decrement below, so the text shows the value from the start
 					// of this tick.
@@ -349,7 +365,7 @@ namespace Control
 					// Same split as the general countdown above, applied to the farming timer.
 					int fen = (int)(GlobalParaMgr.Flo_FarmingCountTime/(60)); //求出分
 					if(fen >60 ){
-						fen -= 60;
+						fen %= 60;
 					}
 					float MicroSec = GlobalParaMgr.Flo_FarmingCountTime % 60; //求出秒
 					Farmingtimer += Time.deltaTime;
@@ -402,12 +418,11 @@ namespace Control
 			{
 				if (is_addStrength)
 				{//计算时间
-					// Uses Farmingtimer, the same accumulator as the farming countdown, so when
-					// both are active they advance and reset one shared value.
-					Farmingtimer += Time.deltaTime;
-					if (Farmingtimer >=1 )
+					// Uses its own accumulator, separate from the farming countdown.
+					strengthTimer += Time.deltaTime;
+					if (strengthTimer >=1 )
 					{//每秒刷新
-						Farmingtimer =0;
+						strengthTimer =0;
 						if (flo_StrengthTime > 0)
 						{
 							flo_StrengthTime--;
@@ -509,6 +524,66 @@ namespace Control
 			PlayerFarmingData.evePlayerFarmingData += new del_PlayerFarmingModel(Display_FlowerConsume);
 			PlayerFarmingData.evePlayerFarmingData += new del_PlayerFarmingModel(Display_FlowerYear);
 			PlayerFarmingData.evePlayerFarmingData += new del_PlayerFarmingModel(Display_FlowerTitleYear);
+		}
+
+		void OnDestroy()
+		{
+			PlayerExtanlData.evePlayerExtanlData -= new del_PlayerKernalModel(Display_VitalityNum);
+			PlayerExtanlData.evePlayerExtanlData -= new del_PlayerKernalModel(Display_VitalityProduce);
+			PlayerExtanlData.evePlayerExtanlData -= new del_PlayerKernalModel(Display_MoneyNum);
+			PlayerExtanlData.evePlayerExtanlData -= new del_PlayerKernalModel(Display_StrengthNum);
+
+			PlayerKernalData.evePlayerKernalData -= new del_PlayerKernalModel(Display_Power);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LucidumProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LucidumConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LucidumYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LucidumTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_GinsengProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_GinsengConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_GinsengYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_GinsengTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LitchiProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LitchiConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LitchiYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LitchiTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PumpkinProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PumpkinConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PumpkinYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PumpkinTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_DurianProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_DurianConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_DurianYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_DurianTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PitayaProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PitayaConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PitayaYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_PitayaTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_BromelProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_BromelConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_BromelYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_BromelTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_MangoProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_MangoConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_MangoYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_MangoTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LongcaoProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LongcaoConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LongcaoYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_LongcaoTitleYear);
+
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_FlowerProduce);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_FlowerConsume);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_FlowerYear);
+			PlayerFarmingData.evePlayerFarmingData -= new del_PlayerFarmingModel(Display_FlowerTitleYear);
 		}
 
 		/// <summary>
