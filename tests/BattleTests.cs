@@ -120,7 +120,7 @@ namespace Game.Tests
         }
 
         [Theory]
-        [InlineData(true, 1300)]
+        [InlineData(true, 1200)]
         [InlineData(false, 1100)]
         public void WinRewardVideoPaysTheDoubleOnlyWhenWatched(bool watched, int money)
         {

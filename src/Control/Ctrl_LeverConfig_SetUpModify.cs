@@ -163,8 +163,9 @@ namespace Control
                     {
                         if (Issinge)
                         {
-                            // Issinge is not cleared here, so while the win button is absent this
-                            // adds ClickLose again on each poll.
+                            // Issinge is not cleared here, so the handler is removed first to keep
+                            // a single ClickLose subscription across polls.
+                            EventTriggerListener.Get(Btn_Lose.gameObject).onClick -= ClickLose;
                             EventTriggerListener.Get(Btn_Lose.gameObject).onClick += ClickLose;
                         }
                     }
@@ -316,9 +317,9 @@ namespace Control
                 Tex_Rewardx2.gameObject.SetActive(true);
                 //翻奖叠加
                 int money = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // The doubled amount is added here and ClickWin then adds the base amount too,
-                // e.g. 100 coins gives 200 plus 100, 300 in all.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(money*2);
+                // The extra amount is added here and ClickWin then adds the base amount too,
+                // e.g. 100 coins gives 100 plus 100, 200 in all.
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(money);
                 yield return new WaitForSeconds(0.8f);
                 // Isbtn must be cleared before ClickWin, which does nothing while it is true.
                 Isbtn = false;
