@@ -100,6 +100,7 @@ namespace Control
                         if (Issinge == true)
                         {
                             EventTriggerListener.Get(Btn_Lose.gameObject).onClick += ClickLose;
+                            Issinge = false;
                         }
                     }
                 }
