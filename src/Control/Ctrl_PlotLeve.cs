@@ -164,9 +164,9 @@ namespace Control
                         skill.transform.position = Ve_Cao_1;
                         if (skill != null)
                         {
-                            // The click handler is added with +=, and this runs each time the
-                            // slots are loaded, so loading twice adds DisplayeSikllInfo twice to
-                            // the same icon.
+                            // The click handler is removed before it is added, so loading the
+                            // slots twice still leaves DisplayeSikllInfo once on the same icon.
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         SkillNameDisplay(Tex_Cao_1, skill.name);
@@ -195,6 +195,7 @@ namespace Control
                         skill.transform.position = Ve_Cao_2;
                         if (skill != null)
                         {
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         SkillNameDisplay(Tex_Cao_2, skill.name);
@@ -223,6 +224,7 @@ namespace Control
                         skill.transform.position = Ve_Cao_3;
                         if (skill != null)
                         {
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         SkillNameDisplay(Tex_Cao_3, skill.name);
@@ -448,12 +450,18 @@ namespace Control
                         _isName_03 = true;
                     }
                 }
-                // Remove takes out the first "1" and the first "Img_GodSkill_01" found. Both are
-                // removed separately rather than as a pair.
+                // The first pair whose key is "1" and whose name is "Img_GodSkill_01" is removed
+                // as a whole, so the key-then-name pairs stay aligned.
                 if (_isName_01 == true)
                 {
-                    Global.GlobalParaMgr.Arry_GodSikll.Remove(GodSkill_01);
-                    Global.GlobalParaMgr.Arry_GodSikll.Remove(GodSkill_UI_01);
+                    for (int p = 0; p + 1 < Global.GlobalParaMgr.Arry_GodSikll.Count; p += 2)
+                    {
+                        if ((string)Global.GlobalParaMgr.Arry_GodSikll[p] == GodSkill_01 && (string)Global.GlobalParaMgr.Arry_GodSikll[p + 1] == GodSkill_UI_01)
+                        {
+                            Global.GlobalParaMgr.Arry_GodSikll.RemoveRange(p, 2);
+                            break;
+                        }
+                    }
                 }
                 if (_isName_02 == false)
                 {
@@ -498,6 +506,7 @@ namespace Control
     
                         if (skill != null)
                         {
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         // The slot parent is looked up again on each placement because Go_Cao_Par
@@ -530,6 +539,7 @@ namespace Control
                         
                         if (skill != null)
                         {
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         Go_Cao_Par = GameObject.FindGameObjectWithTag(Global.Tag.Tag_GodSikllKong);
@@ -560,6 +570,7 @@ namespace Control
                        
                         if (skill != null)
                         {
+                            Kernal.EventTriggerListener.Get(skill.gameObject).onClick -= DisplayeSikllInfo;
                             Kernal.EventTriggerListener.Get(skill.gameObject).onClick += DisplayeSikllInfo;
                         }
                         Go_Cao_Par = GameObject.FindGameObjectWithTag(Global.Tag.Tag_GodSikllKong);
@@ -584,8 +595,9 @@ namespace Control
             Component Img = go.transform.GetChild(1).GetComponent<Image>();
             Text.gameObject.SetActive(true);
             Img.gameObject.SetActive(true);
-            // The close handler goes on child 1, so tapping it closes the description. It is added
-            // on every open, so repeated taps stack handlers.
+            // The close handler goes on child 1, so tapping it closes the description. It is
+            // removed before being added on every open, so repeated taps keep a single handler.
+            Kernal.EventTriggerListener.Get(Img.gameObject).onClick -= CloseSikllInfo;
             Kernal.EventTriggerListener.Get(Img.gameObject).onClick += CloseSikllInfo;
         }
 
