@@ -695,8 +695,8 @@ namespace Control
             CurrenMoneyNum = Model.PlayerExtanlDataProxy.GetInstance().GetMoneyNum();
         }
         /// <summary>
-        /// Restores the colours that DisableSelf and DisableUnlocked change. This is the only place
-        /// where the level and power texts turn orange again after a locked skill greyed them.
+        /// Restores the colours that DisableSelf and DisableUnlocked change. DisableSelf also turns
+        /// the level and power texts orange again after a locked skill greyed them.
         /// </summary>
         public void EnableSelf()
         {
@@ -717,13 +717,15 @@ namespace Control
             Go_UpgradeBlack.SetActive(true);
             Btn_Upgrade.interactable = false;
             Tex_Upgrade.text = "材料不足";
-            // This uses <= while Update enables the button on >=. With exactly enough of one
-            // resource, the text is red only when the other resource is short.
-            if (CurrenVitalltyNum <= NeedVitality)
+            Tex_SkillLeve.color = new Color32(233, 77, 0, 255);
+            Tex_SkillPower.color = new Color32(233, 77, 0, 255);
+            // This uses < to match the >= that Update enables the button on. With exactly enough
+            // of one resource, that resource's text is not turned red.
+            if (CurrenVitalltyNum < NeedVitality)
             {
                 Txt_CurrenVitality.color = new Color32(164, 0, 0, 255);
             }
-            if (CurrenMoneyNum <= NeedMoney)
+            if (CurrenMoneyNum < NeedMoney)
             {
                 Txt_CurrenMoney.color = new Color32(164, 0, 0, 255);
             }
