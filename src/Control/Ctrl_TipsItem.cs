@@ -153,6 +153,17 @@ namespace Control
         /// </summary>
         private void NameJudgeConsumeFunction(string GrassName)
         {
+            if (Btn_Unlock != null)
+            {
+                var unlockListener = EventTriggerListener.Get(Btn_Unlock.gameObject);
+                unlockListener.onClick -= ClickUnlockMango;
+                unlockListener.onClick -= ClickUnlockLongcao;
+                unlockListener.onClick -= ClickUnlockPitaya;
+                unlockListener.onClick -= ClickUnlockFlower;
+                unlockListener.onClick -= ClickUnlockPumpkin;
+                unlockListener.onClick -= ClickUnlockDurian;
+                unlockListener.onClick -= ClickUnlockBromel;
+            }
             switch (GrassName)
             {
                 case "芒果君":
@@ -346,14 +357,17 @@ namespace Control
         {
             if (Btn_Video!=null)
             { 
+                EventTriggerListener.Get(Btn_Video.gameObject).onClick -= OpenVideo;
                 EventTriggerListener.Get(Btn_Video.gameObject).onClick += OpenVideo;
             }
             if (Btn_Free != null)
             {
+                EventTriggerListener.Get(Btn_Free.gameObject).onClick -= GetStrengthNum;
                 EventTriggerListener.Get(Btn_Free.gameObject).onClick += GetStrengthNum;
             }
             if (Btn_Close != null)
             {
+                EventTriggerListener.Get(Btn_Close.gameObject).onClick -= CloseStrengthTips;
                 EventTriggerListener.Get(Btn_Close.gameObject).onClick += CloseStrengthTips;
             }
 
