@@ -346,14 +346,29 @@ namespace Game.Tests
             {
                 TestHost.Run("click Btn_GetReward");
                 TestHost.Run("wait 2.5");
-                Assert.Equal(i.ToString(), Text("Tex_ViodeRewardNum"));
+                Assert.Equal(i < 5 ? i.ToString() : "", Text("Tex_ViodeRewardNum"));
             }
             Assert.True(Player.GetVitalityNum() >= 80 + 5 * 1500);
+            Assert.Equal("今日奖励次数已用完", Text("Tex_ViodeReward"));
 
             TestHost.Run("click Btn_GetReward");
 
             Assert.Equal("收益领取失败，次数用完啦！", Text("Tex_TipsContent"));
             Assert.Equal("今日奖励次数已用完", Text("Tex_ViodeReward"));
+            Assert.Equal(5, GlobalParaMgr.In_FarmingViodeReward);
+        }
+
+        [Fact]
+        public void ClosingTheBagBeforeTheVideoEndsDoesNotLetASecondClaimPassTheCap()
+        {
+            AtFarm(() => GlobalParaMgr.In_FarmingViodeReward = 4);
+            TestHost.Run("click Btn_OpenViodeReward");
+            TestHost.Run("click Btn_GetReward");
+            TestHost.Run("click Btn_CloseViodeReward");
+            TestHost.Run("click Btn_OpenViodeReward");
+            TestHost.Run("click Btn_GetReward");
+            TestHost.Run("wait 2.5");
+
             Assert.Equal(5, GlobalParaMgr.In_FarmingViodeReward);
         }
 

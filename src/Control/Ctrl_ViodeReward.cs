@@ -88,9 +88,9 @@ namespace Control
 
         void Start()
         {
-            // The icon animates only while fewer than 3 claims are used today, and it stays still
-            // from 3 upward.
-            if (GlobalParaMgr.In_FarmingViodeReward < 3)
+            // The icon animates only while fewer than 5 claims are used today, and it stays still
+            // from 5 upward.
+            if (GlobalParaMgr.In_FarmingViodeReward < 5)
             {
                 Go_Icon.GetComponent<Animator>().speed = 1;
             }
@@ -155,7 +155,7 @@ namespace Control
         /// <param name="go"></param>
         void CloseViodeRewardUI(GameObject go)
         {
-            is_Btn = false;
+            if (GlobalParaMgr.In_FarmingViodeReward >= 5) is_Btn = false;
             Go_ViodeRewardUi.SetActive(false);
         }
 
@@ -166,7 +166,7 @@ namespace Control
         void GetViodeRewardFunction(GameObject go)
         {
             // is_Btn locks out clicks until the ad result arrives. It is reset by a failed ad, the
-            // end of the effect, or closing the panel.
+            // end of the effect, or closing the panel once the daily cap is reached.
             if (!is_Btn)
             {
                 is_Btn = true;
@@ -233,9 +233,9 @@ namespace Control
         {
             yield return new WaitForSeconds(floNum);
 
-            int value = GlobalParaMgr.In_FarmingViodeReward;
+            int value = GlobalParaMgr.In_FarmingViodeReward + 1;
 
-            // Values 0 and 1 both report "1次" to analytics, and each other value up to 5 reports
+            // The label is the number of the claim being made, so each claim from 1 to 5 reports
             // its own label.
             if (value <= 1)
             {
@@ -304,6 +304,13 @@ namespace Control
                 Tex_ViodeReward.text = "每日可领取：   / 5次";
                 Tex_RewardVitalityNum.text = CastString(flo_RewardNum);
                 Tex_ViodeRewardNum.text = GlobalParaMgr.In_FarmingViodeReward.ToString();
+                if (GlobalParaMgr.In_FarmingViodeReward >= 5)
+                {
+                    Go_Icon.GetComponent<Animator>().speed = 0;
+                    Tex_ViodeReward.color = new Color32(171, 0, 0, 255);
+                    Tex_ViodeReward.text = "今日奖励次数已用完";
+                    Tex_ViodeRewardNum.text = "";
+                }
             }
             else
             {
