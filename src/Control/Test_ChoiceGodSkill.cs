@@ -40,6 +40,8 @@ namespace Control
         /// </summary>
         bool Is_Eide = true;
 
+        Text _HoleText;     //当前所在孔的标签
+
         void Start()
         {
             _CanvasGropu = GetComponent<CanvasGroup>();
@@ -83,6 +85,7 @@ namespace Control
             if (_Btn_Revoke != null)
             {
                 print("注册关卡按钮");
+                EventTriggerListener.Get(_Btn_Revoke.gameObject).onClick -= ClickRevoke;
                 EventTriggerListener.Get(_Btn_Revoke.gameObject).onClick += ClickRevoke;
             }
         }
@@ -95,6 +98,11 @@ namespace Control
         {
             print("撤回到初始位置");
             DisplayKong(gameObject.name);//展示神技孔
+            if (_HoleText != null)
+            {
+                _HoleText.gameObject.SetActive(true);
+                _HoleText = null;
+            }
             int R_Index = 0;
             foreach (string item in GlobalParaMgr.Arry_GodSikll)
             {
@@ -226,8 +234,19 @@ namespace Control
                     _MyReTranfomr.position = R_GobjTarget.transform.position;    //将技能放置在孔的位置
                     _OriginalPosition = _MyReTranfomr.position;
                     gameObject.transform.GetChild(0).GetComponent<Text>().gameObject.SetActive(true);
+                    int R_Old = GlobalParaMgr.Arry_GodSikll.IndexOf(gameObject.name);
+                    if (R_Old > 0)
+                    {
+                        GlobalParaMgr.Arry_GodSikll.RemoveAt(R_Old);
+                        GlobalParaMgr.Arry_GodSikll.RemoveAt(R_Old - 1);
+                        if (_HoleText != null)
+                        {
+                            _HoleText.gameObject.SetActive(true);
+                        }
+                    }
                     Text R_Text = R_GobjTarget.gameObject.transform.GetChild(0).GetComponent<Text>();
                     R_Text.gameObject.SetActive(false);
+                    _HoleText = R_Text;
                     // The hole's label name is stored first and the skill name second; ClickRevoke
                     // depends on this order.
                     string R_str = R_Text.name;     //存数组，之后展示
