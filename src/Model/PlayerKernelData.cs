@@ -419,7 +419,7 @@ public class PlayerKernalDataProxy : PlayerKernalData {
 
     //血量系统
     public void DecreaseHealthValues (float enemyAttackValue) {
-        if (Player_MIN > OF) {
+        if (enemyAttackValue > ENEMY_MIN_ATK) {
             this.Health -= enemyAttackValue;
         }
         else {
