@@ -96,7 +96,7 @@ public class PlotCGLeve_Btn : MonoBehaviour
     {
         // IsBtn is only ever set to true, so the timer and a click together start the skip path at
         // most once.
-        if (!IsBtn)
+        if (!IsBtn && !IsLoading)
         {
             IsBtn = true;
             Global.GlobalParaMgr.NextScenesName = Global.ScenesEnum.PlotLeve_0;
