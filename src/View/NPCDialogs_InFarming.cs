@@ -669,6 +669,10 @@ namespace View
         {
             // Called while the state is Step12. It clears every overlay, unlocks scrolling and
             // enables the item via View_Farming, then advances to Step13.
+            if (_DialogState != DialogStateStep.Step12_SystemDialog)
+            {
+                return;
+            }
             GoBackground.SetActive(false);
             goEfc_GuideEfc.SetActive(false);
             SRmianScorll.enabled = true;
