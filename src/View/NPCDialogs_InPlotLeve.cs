@@ -77,8 +77,8 @@ namespace View
         }
 
         /// <summary>
-        /// Triggers that CheckLeveState polls. Only this object is ever added. Every call to
-        /// GetLeveDialogCheckState adds it once more.
+        /// Triggers that CheckLeveState polls. Only this object is ever added.
+        /// GetLeveDialogCheckState adds it only when it is not already in the list.
         /// </summary>
         private List<IGuideTrigger> _LiLeveTrigger = new List<IGuideTrigger>();
 
@@ -131,7 +131,10 @@ namespace View
         {
             IGuideTrigger Novie = Instance;
 
-            _LiLeveTrigger.Add(Novie);
+            if (!_LiLeveTrigger.Contains(Novie))
+            {
+                _LiLeveTrigger.Add(Novie);
+            }
             StartCoroutine("CheckLeveState");
         }
 
@@ -307,6 +310,8 @@ namespace View
                     // Taps are switched back on. The following step is still reached only through
                     // the Btn_Bufu click, which sets Step11.
                     RigisterDialogos();
+                    // The state is set to None so that a tap does not run this step again.
+                    _DialogLeveState = DialogLeveStateStep.None;
                     GoDialogBG.SetActive(false);
                     GoGaoxiao2.SetActive(true);
                     GaoGai1_Bujige.SetActive(false);
@@ -350,8 +355,9 @@ namespace View
                     break;
                 case DialogLeveStateStep.Step15_LeveDialog:
                     GoBackground.SetActive(true);
-                    // Pairs with the UnRigisterDialogos call in Step13, so only one tap handler is
+                    // Any handler still registered is removed first, so only one tap handler is
                     // active.
+                    UnRigisterDialogos();
                     RigisterDialogos();
                     DialogUIMgr._Instance.SprHero[0] = ResourcesMgr.GetInstance().LoadResource<Sprite>("UI/Common/00_Me_daxiao"); DialogUIMgr._Instance.DisplayNextDialog(DialogType.LeftDialogs, (int)DialogType.LeftDialog_15_25_Zhujiao);
                     AudioRoleManager.instance.Zhujiao_25_Sound.gameObject.SetActive(true);
@@ -1119,6 +1125,10 @@ namespace View
         {
             // The state is advanced before the scene changes, so that returning to this view
             // resumes at the step after the guide.
+            if (IsLoading)
+            {
+                return;
+            }
             EnterNextState();
             GoBackground.SetActive(false);
             //点击过技能功能目录- FunctionIndex
@@ -1211,7 +1221,7 @@ namespace View
 
         /// <summary>
         /// Jumps straight to Step11 instead of advancing from the current state, because Step10
-        /// leaves the state at Step10.
+        /// leaves the state at None.
         /// </summary>
         private void ClickNextStep(GameObject go)
         {
