@@ -102,13 +102,14 @@ namespace View
         }
 
         /// <summary>
-        /// Adds this object back to the polled list and starts another CheckLeveState; loops
-        /// started earlier never exit and keep polling the same list.
+        /// Adds this object back to the polled list and restarts CheckLeveState, stopping any
+        /// loop started earlier so only one polls the list.
         /// </summary>
         public void GetCheckLeveState()
         {
             IGuideTrigger trigger = Instance;
             _LiLeveTrigger.Add(trigger);
+            StopCoroutine("CheckLeveState");
             StartCoroutine("CheckLeveState");
         }
 
