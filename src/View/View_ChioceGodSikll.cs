@@ -382,6 +382,7 @@ namespace View
 
 			if (Btn_EditSikll != null) 
 			{
+				EventTriggerListener.Get (Btn_EditSikll.gameObject).onClick -= ClickEditSikll;
 				EventTriggerListener.Get (Btn_EditSikll.gameObject).onClick += ClickEditSikll;
 			}
 		}
@@ -474,6 +475,7 @@ namespace View
 			else {
 				// Placeholder label for an empty slot.
 				Tex_Cao_1.text="神通1";
+				Tex_Cao_1.gameObject.SetActive (true);
 			}
 
 
@@ -500,6 +502,7 @@ namespace View
 			}
 			else {
 				Tex_Cao_2.text="神通2";
+				Tex_Cao_2.gameObject.SetActive (true);
 			}
 
 
@@ -526,6 +529,7 @@ namespace View
 			}
 			else {
 				Tex_Cao_3.text="神通3";
+				Tex_Cao_3.gameObject.SetActive (true);
 			}
 
 
