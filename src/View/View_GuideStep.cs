@@ -100,7 +100,7 @@ namespace View
         {
             _LiLeveTrigger.Add(View_PracticeGuideStep.Instance);
             StartCoroutine("CheckLeveState");
-            RunOperation();
+            View_PracticeGuideStep.Instance.RunOperation();
         }
         IEnumerator CheckLeveState()
         {
@@ -117,7 +117,7 @@ namespace View
                     IGuideTrigger theTrigger = _LiLeveTrigger[i];
                     if (theTrigger.CheckCondition() && theTrigger.RunOperation())
                     {
-                        _LiLeveTrigger.Remove(theTrigger);
+                        _LiLeveTrigger.RemoveAt(i--);
                     }
                 }
             }
