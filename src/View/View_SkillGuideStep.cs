@@ -59,6 +59,10 @@ namespace View
         {
             Instance = this;
         }
+        void OnDestroy()
+        {
+            UnRigisterDialogos();
+        }
         // Use this for initialization
         void Start()
         {
@@ -164,9 +168,10 @@ namespace View
                     EnterNextState();
                     break;
                 case GuideStateStep.Step4:
-                    // Ends without advancing the state; returning true drops this trigger, after
-                    // which taps still set the flag but nothing reads it.
+                    // Ends without advancing the state; returning true drops this trigger, and the
+                    // tap handler is unregistered.
                     GoBackground.SetActive(false);
+                    UnRigisterDialogos();
                     theIsCompleteB = true;
                     break;
                 // These states return false and change nothing.
