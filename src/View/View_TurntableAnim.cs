@@ -212,7 +212,10 @@ namespace View
             while (ImgClose.gameObject.activeInHierarchy == true)
             {
                 yield return new WaitForSeconds(0.1f);
-                StartCoroutine("HangUpWhile");
+                if (ImgClose.gameObject.activeInHierarchy == true)
+                {
+                    StartCoroutine("HangUpWhile");
+                }
             }
 
         }
@@ -675,8 +678,11 @@ namespace View
             }
             else if (ReTag == Global.Tag.Tag_Icon_Jiao)
             {
-                Ctrl_PlayerAnimation._Instance.Attack_Jiao();
-                EnemyIdle();
+                if (_EnemyProperty.CurrentState != Global.EnemyState.Death)
+                {
+                    Ctrl_PlayerAnimation._Instance.Attack_Jiao();
+                    EnemyIdle();
+                }
             }
             else if (ReTag == Global.Tag.Tag_Icon_Tou)
             {
@@ -1757,10 +1763,10 @@ namespace View
         {
             for (int i = 0; i < electricEffectList.Count; i++)
             {
-                // Destroyed entries are not removed from the list, so later cleanups go over them
-                // again.
+                // The list is emptied after this loop, so later cleanups only see newer bolts.
                 Destroy((GameObject)electricEffectList[i]);
             }
+            electricEffectList.Clear();
         }
 
         #endregion
