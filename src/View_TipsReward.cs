@@ -265,7 +265,8 @@ public class View_TipsReward : MonoBehaviour {
         if (Go_Bromel_Black.activeInHierarchy != true)
         {
             Go_BromelEffct.SetActive(true);
-            
+
+            StartCoroutine(AnimGameObjGass(Go_Anim_Bromel));
         }
 
         if (Go_Mango_Black.activeInHierarchy != true)
