@@ -105,9 +105,9 @@ namespace Control
                 Ef_Reward.SetActive(true);
                 Tex_Rewardx2.gameObject.SetActive(true);
                 int _Reward = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // On ad success the player gets twice the reward here, plus the normal reward from
-                // ClickWin, which is three times in total.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(_Reward * 2);
+                // On ad success the player gets one extra reward here, plus the normal reward from
+                // ClickWin, which is twice in total.
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(_Reward);
 
                 yield return new WaitForSeconds(0.8f);
                 // Isbtn is cleared so that ClickWin below is not blocked by the flag set in

@@ -113,9 +113,9 @@ namespace Control
                 Tex_Rewardx2.gameObject.SetActive(true);
                 //加钱
                 int NewCoin = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // Ad bonus of twice the stage coins. ClickWin then adds the normal amount, so 100
-                // stage coins gives 200 + 100 = 300 in total.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin * 2);
+                // Ad bonus of the stage coins once more. ClickWin then adds the normal amount, so
+                // 100 stage coins gives 100 + 100 = 200 in total.
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin);
                 // Keeps the reward effect on screen for 0.8 s before the scene change starts.
                 yield return new WaitForSeconds(0.8f);
                 Isbtn = false;

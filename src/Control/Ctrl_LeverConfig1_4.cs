@@ -109,9 +109,9 @@ namespace Control
                 Tex_Rewardx2.gameObject.SetActive(true);
                 //加钱
                 int NewCoin = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // Grants double coins here. ClickWin adds one more share, for example 50 becomes
-                // 100 + 50 = 150.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin * 2);
+                // Grants one extra share here. ClickWin adds the normal share, for example 50
+                // becomes 50 + 50 = 100.
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin);
                 // Gives the reward effect 0.8 s before leaving the scene.
                 yield return new WaitForSeconds(0.8f);
                 Isbtn = false;

@@ -108,9 +108,9 @@ namespace Control
                 Tex_Rewardx2.gameObject.SetActive(true);
                 //加钱
                 int NewCoin = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // Double coins here plus the normal grant in ClickWin. For example, 80 coins gives
-                // 160 + 80 = 240.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin * 2);
+                // One extra share here plus the normal grant in ClickWin. For example, 80 coins
+                // gives 80 + 80 = 160.
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin);
                 // Leaves 0.8 s for the reward effect.
                 yield return new WaitForSeconds(0.8f);
                 Isbtn = false;

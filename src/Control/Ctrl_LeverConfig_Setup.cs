@@ -150,9 +150,9 @@ namespace Control
                 Tex_Rewardx2.gameObject.SetActive(true);
                 //加钱
                 int NewCoin = Ctrl_LeveFrame._Instance.FloMoneyNum;
-                // Doubled coins here, and ClickWin adds the normal amount, so 100 gives 300 in
+                // One extra amount here, and ClickWin adds the normal amount, so 100 gives 200 in
                 // total.
-                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin * 2);
+                PlayerExtanlDataProxy.GetInstance().AddMoneyNum(NewCoin);
                 // Keeps the reward effect visible for 0.8 s.
                 yield return new WaitForSeconds(0.8f);
                 Isbtn = false;
