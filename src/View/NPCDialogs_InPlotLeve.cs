@@ -1142,6 +1142,10 @@ namespace View
         #region 设置关卡1-7引导
         private void ClickGoDevour(GameObject go)
         {
+            if (IsLoading)
+            {
+                return;
+            }
             EnterNextState();
             GoBackground.SetActive(false);
             //点击过技能功能目录- FunctionIndex
@@ -1155,6 +1159,10 @@ namespace View
         #region 设置关卡2-1引导
         private void ClickGoJuling(GameObject go) 
         {
+            if (IsLoading)
+            {
+                return;
+            }
             EnterNextState();
             GoBackground.SetActive(false);
             //点击过技能功能目录- FunctionIndex
@@ -1168,6 +1176,10 @@ namespace View
         #region 设置关卡2-8引导
         private void ClickGoFarming(GameObject go)
         {
+            if (IsLoading)
+            {
+                return;
+            }
             EnterNextState();
             GoBackground.SetActive(false);
             GlobalParaMgr.NextScenesName = ScenesEnum.FarmingScenes;
