@@ -1,5 +1,5 @@
 /*
- * The farm screen (issue 4): watering, unlocks, decade bonus, max watering and its video unlock,
+ * The farm screen: watering, unlocks, decade bonus, max watering and its video unlock,
  * income and autosave, the first-visit tutorial, the quest panel, the bag's time and video
  * rewards, the plant bubbles and the celebration, each through the player's start and typed input;
  * then the refusal paths (not enough vitality, daily caps, unwatched videos).

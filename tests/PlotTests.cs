@@ -1,5 +1,5 @@
 /*
- * The story map and story scenes (issue 6): the map's stage, panel and battle entry, the story
+ * The story map and story scenes: the map's stage, panel and battle entry, the story
  * dialogs and their guide buttons, the stamina and herb-unlock tips, the god-skill slots, the story
  * scenes and the dialog test scene, each through the player's start and typed input.
  */
