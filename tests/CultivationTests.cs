@@ -22,6 +22,18 @@ namespace Game.Tests
             return TestHost.Find("JulingList").GetComponentsInChildren<Button>();
         }
 
+        /// <summary>The juling screen at a later start, with the first tasks finished and vitality added before the save.</summary>
+        private static void JulingAfterARestart(int finished, float vitality)
+        {
+            TestHost.Start("0_LoadingScense");
+            for (int id = 1; id <= finished; id++) GlobalParaMgr.Arry_FinishIndex.Add((float)id);
+            PlayerExtanlDataProxy.GetInstance().AddVitalityNum(vitality);
+            SaveAndLoading.GetInstance().SaveGameProcess();
+            TestHost.Fresh(keepSave: true);
+            TestHost.Start("7_Juling", false);
+            TestHost.Run("wait 1");
+        }
+
         [Fact]
         public void BreakthroughPaysAndRaisesTheLevel()
         {
@@ -189,20 +201,43 @@ namespace Game.Tests
         [Fact]
         public void FinishedJulingTasksStayFinishedAfterARestart()
         {
-            TestHost.Start("0_LoadingScense");
-            for (int id = 1; id <= 20; id++) GlobalParaMgr.Arry_FinishIndex.Add((float)id);
-            PlayerExtanlDataProxy.GetInstance().AddVitalityNum(6000000f);
-            SaveAndLoading.GetInstance().SaveGameProcess();
-
-            TestHost.Fresh(keepSave: true);
-            TestHost.Start("7_Juling", false);
-            TestHost.Run("wait 1");
+            JulingAfterARestart(20, 6000000f);
 
             Transform list = TestHost.Find("JulingList").transform;
             Assert.Equal(10, list.childCount);
             Assert.EndsWith("_0021", list.GetChild(0).name);
             Assert.True(JulingButtons()[0].interactable);
             Assert.False(JulingButtons()[2].interactable);
+            Assert.Empty(EngineHost.Errors);
+        }
+
+        [Fact]
+        public void TwoQuickTapsSpendNoMoreThanTheVitalityHeld()
+        {
+            TestHost.Start("7_Juling");
+            PlayerExtanlDataProxy.GetInstance().AddVitalityNum(1120f);
+            TestHost.Run("wait 1");
+            while (Time.frameCount % 30 != 0) EngineHost.Step();
+
+            TestHost.Run("click Btn_Juling");
+            TestHost.Run("click Btn_Juling");
+
+            Assert.Equal(new[] { 1f }, GlobalParaMgr.Arry_FinishIndex.Cast<float>());
+            Assert.Equal(0f, PlayerFamingDataProxy.GetInstance().DisplayGinsengProduce());
+            Assert.InRange(Vitality, 700f, 702f);
+        }
+
+        [Fact]
+        public void WithFewerThanTenTasksLeftTheListShowsTheRestAndEmptiesWithoutError()
+        {
+            JulingAfterARestart(30, 20000000f);
+            Assert.Equal(3, TestHost.Find("JulingList").transform.childCount);
+
+            for (int i = 0; i < 3; i++) { TestHost.Run("click Btn_Juling"); TestHost.Run("wait 0.6"); }
+            TestHost.Run("wait 1");
+
+            Assert.Equal(0, TestHost.Find("JulingList").transform.childCount);
+            Assert.Equal(33, GlobalParaMgr.Arry_FinishIndex.Count);
             Assert.Empty(EngineHost.Errors);
         }
 

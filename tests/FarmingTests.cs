@@ -137,6 +137,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void MaxWateringFromATenThatStopsShortOfTheNextGivesNoBonus()
+        {
+            AtFarm(() => GlobalParaMgr.Is_UnlockMax = true);
+            Herbs.LucidumYear = 10;
+            Player.AddVitalityNum(20);
+            TestHost.Run("click But_Max");
+            TestHost.Run("wait 0.1");
+            int count = int.Parse(Farm.Tex_LucidumNum.text);
+            Assert.InRange(count, 2, 9);
+
+            TestHost.Run("click But_Lucidum");
+
+            Assert.Equal(10 + count, Herbs.DisplayLucidumYear());
+            Assert.False(Shown("Go_TipsReward"));
+            Assert.Equal(1 + count, Herbs.DisplayLucidumProduce(), 3);
+        }
+
+        [Fact]
         public void BackToSingleWateringTheGreyStateFollowsTheVitalityAgain()
         {
             AtFarm(() => GlobalParaMgr.Is_UnlockMax = true);
@@ -164,7 +182,7 @@ namespace Game.Tests
 
             TestHost.Run("click But_Lucidum");
 
-            Assert.Equal("一千零年·", Herbs.DisplayLucidumTitleYear());
+            Assert.Equal("一千年·", Herbs.DisplayLucidumTitleYear());
             Assert.Empty(EngineHost.Errors);
         }
 
@@ -302,11 +320,15 @@ namespace Game.Tests
             TestHost.Run("click Btn_DisplayTask");
             TestHost.Run("wait 0.2");
             Assert.Equal("x800", Text("Tex_TaskRewardNum"));
+            while (Time.frameCount % 10 != 0) EngineHost.Step();
+            TestHost.Run("click Btn_Task");
             TestHost.Run("click Btn_Task");
             Assert.Equal(1800, Player.GetMoneyNum());
+            Assert.Equal(TaskStateStep.Task10, GlobalParaMgr.TaskState);
 
             Herbs.GinsengYear = Herbs.LitchiYear = Herbs.PumpkinYear = Herbs.DurianYear = Herbs.PitayaYear = 1;
             Herbs.BromelYear = Herbs.MangoYear = Herbs.LongcaoYear = Herbs.FlowerYear = 1;
+            TestHost.Run("click Btn_DisplayTask");
             TestHost.Run("wait 0.2");
             Assert.Equal("x1000", Text("Tex_TaskRewardNum"));
             TestHost.Run("click Btn_Task");
@@ -334,6 +356,24 @@ namespace Game.Tests
             Assert.True(Shown("Go_RewardItem_CDui"));
             Assert.False(Shown("Go_RewardItem_Rewardui"));
             Assert.Equal(Text("Tex_FarmingCDTex"), Text("Tex_FarmingCDTexToItem"));
+        }
+
+        [Fact]
+        public void RewardsClaimedJustBeforeLeavingTheFarmArePaid()
+        {
+            AtFarm(() => GlobalParaMgr.Is_TimeReward = true);
+            float vitality = Player.GetVitalityNum();
+            TestHost.Run("click Btn_OpenRewardItem");
+            TestHost.Run("click Btn_RewardReceive");
+            TestHost.Run("click Btn_OpenViodeReward");
+            TestHost.Run("click Btn_GetReward");
+            TestHost.Run("wait 0.6");
+
+            TestHost.Run("click Btn_Plot");
+            TestHost.Run("wait 2");
+
+            Assert.Equal("2_PlotScene", EngineHost.ActiveScene);
+            Assert.True(Player.GetVitalityNum() >= vitality + 3600 + 1500);
         }
 
         [Fact]

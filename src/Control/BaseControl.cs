@@ -132,28 +132,28 @@ namespace Control
             if (strLetter == "万")
             {
                 string strzero = "0";
-                // Keeps the first character plus the last four (three digits and the unit), then
-                // swaps the unit for a run of zeros.
-                string tempstr = Num.Substring(0, 1) + Num.Substring(intlength - 3);
+                // Keeps the digits before the dot (which stands four characters before the unit)
+                // plus the last four (three digits and the unit), then swaps the unit for a run of
+                // zeros.
+                string tempstr = Num.Substring(0, intlength - 4) + Num.Substring(intlength - 3);
                 return tempstr.Substring(0, tempstr.Length - 1) + strzero;
             }
             else if (strLetter == "亿")
             {
                 string strzero = "00000";
-                string tempstr = Num.Substring(0, 1) + Num.Substring(intlength - 3);
+                string tempstr = Num.Substring(0, intlength - 4) + Num.Substring(intlength - 3);
                 return tempstr.Substring(0, tempstr.Length - 1) + strzero;
             }
             else if (strLetter == "兆")
             {
-                string strzero = "00000000000000000000000000000000000000000000";
-                string tempstr = Num.Substring(0, 1) + Num.Substring(intlength - 3);
+                string strzero = "000000000";
+                string tempstr = Num.Substring(0, intlength - 4) + Num.Substring(intlength - 3);
                 return tempstr.Substring(0, tempstr.Length - 1) + strzero;
             }
             else
             {
-                // Input without a recognised unit returns only its last character, not the whole
-                // string.
-                return strLetter;
+                // Input without a recognised unit is already the plain amount.
+                return Num;
             }
 
         }
@@ -197,9 +197,9 @@ namespace Control
                     s += "九";
                     break;
                 default:
-                    // Any first character other than 1 to 9 maps to "零". That covers a leading "0"
-                    // and a leading "-" on negatives.
-                    s += "零";    //如果至少有一位数，才会出现“零”这种情况，如100，出来就是“一百零”
+                    // Any first character other than 1 to 9 maps to "零". That covers the number 0
+                    // itself and a leading "-" on negatives.
+                    s += "零";
                     break;
             }
             if (num.Length > 1)
@@ -225,9 +225,14 @@ namespace Control
                         s += "";
                         break;
                 }
-                // int.Parse drops leading zeros, so the recursion works on the shortened number.
-                // Each call removes at least one digit, so it always ends.
-                s += NumberToChinese(int.Parse(num.Substring(1, num.Length - 1)));//将除第一位数之后的所有数做拆分处理并且重复此判断过程
+                // int.Parse drops leading zeros, so the recursion works on the shortened number:
+                // the 万 of six and seven digits comes here when the rest no longer reaches it, and
+                // a rest of 0 adds nothing. Inner zeros give no "零" (1005 gives "一千五"): the farm
+                // titles keep the first characters, as many as the year has digits, so 1030 reads
+                // "一千三十". Each call removes at least one digit, so it always ends.
+                int restNum = int.Parse(num.Substring(1, num.Length - 1));
+                if ((num.Length == 6 || num.Length == 7) && restNum.ToString().Length < 5) s += "万";
+                if (restNum != 0) s += NumberToChinese(restNum);//将除第一位数之后的所有数做拆分处理并且重复此判断过程
             }
             return s;
         }

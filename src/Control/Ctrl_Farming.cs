@@ -160,10 +160,10 @@ namespace Control
 						    StartCoroutine(LucidumGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
 					    break;
-				    // An old year ending in 0 lands here. The only condition is that the new year
-				    // is at least 10.
+				    // An old year ending in 0 lands here: only ten steps or more reach the next
+				    // multiple of ten.
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(LucidumGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -220,7 +220,7 @@ namespace Control
 			    {
 				    // Keeps as many leading characters of NumberToChinese's result as the year has
 				    // decimal digits. Example: year 37 has two digits, so the first two characters
-				    // are kept. A whole thousand such as 1000 gives only three ("一千零"), all kept.
+				    // are kept. A round number such as 1000 gives fewer ("一千"), all kept.
 				    string YearType = NumberToChinese(YearNum).Substring(0, System.Math.Min(YearSting.Length, NumberToChinese(YearNum).Length)) + "年·";
 				    Model.PlayerFamingDataProxy.GetInstance().ModifyLucidumTitleYear(YearType);
 			    }
@@ -434,7 +434,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(GinsengGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -669,7 +669,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(LitchiGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -896,7 +896,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(PumpkinGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -1124,7 +1124,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(DurianGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -1351,7 +1351,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(PitayaGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -1578,7 +1578,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(BromelGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -1805,7 +1805,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(MangoGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -2032,7 +2032,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(LongcaoGetTipsRewardUI(2.6f, UpgradeNum));
 					    }
@@ -2260,7 +2260,7 @@ namespace Control
 					    }
 					    break;
 				    default:
-					    if (NewYear >= 10)
+					    if (UpgradeNum >= 10)
 					    {
 						    StartCoroutine(FlowerGetTipsRewardUI(2.6f, UpgradeNum));
 					    }

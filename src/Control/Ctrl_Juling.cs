@@ -1,6 +1,6 @@
 /*
  * Builds and runs the list of vitality boost tasks. On start it deletes finished tasks from the
- * flat ArrayTask table. It then loads ten rows, each filled from the next five-entry record read
+ * flat ArrayTask table. It then loads up to ten rows, each filled from the next five-entry record read
  * through the CurrentJulingArrayInde cursor and tagged with the task id in its name. Every 50
  * frames Update samples the player's vitality, and every 30 frames it locks or unlocks each row's
  * button by comparing that sample with the task's cost, found by searching the table for the id. A
@@ -91,12 +91,13 @@ namespace Control
         float ArryIndex;
         float CurrenVitalltyNum;
         /// <summary>
-        /// Locks or unlocks only the first row and needs at least one row, since it reads index 0.
+        /// Locks or unlocks only the first row, and does nothing once every row is gone.
         /// The id comes from the last three characters of the row name, and its cost is the entry
         /// just before the id in ArrayTask, wherever finished records have shifted it.
         /// </summary>
         void GetArryItem()
         {
+            if (ArryCurrentItem.Count == 0) return;
             // Child 4 of a row is its button, and the button's child 0 is the lock image that is
             // shown while the task is unaffordable.
             Image ListItem = (Image)ArryCurrentItem[0];
@@ -195,13 +196,13 @@ namespace Control
             Efc_ConsumeV.SetActive(false);
         }
         /// <summary>
-        /// Builds the first ten rows. After RefreshArrayTask the table must still hold at least ten
-        /// records, because AddListItem reads entries at the cursor without comparing it to the
-        /// table length.
+        /// Builds the first ten rows, or as many as the table still holds after RefreshArrayTask,
+        /// because AddListItem reads entries at the cursor without comparing it to the table
+        /// length.
         /// </summary>
         void GetListAllChild()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < 10 && CurrentJulingArrayInde < ArrayTask.Count; i++)
             {
                 AddListItem();
             }
@@ -277,7 +278,10 @@ namespace Control
 		{
            
                 // A tap counts only while the button is interactable, the state that
-                // CheckBtnIsDisable and GetArryItem maintain.
+                // CheckBtnIsDisable and GetArryItem maintain; it is set from the vitality held
+                // now, so taps between two checks cannot spend more than there is.
+                CurrenVitalltyNum = PlayerExtanlDataProxy.GetInstance().GetVitalityNum();
+                CheckBtnIsDisable();
                 Button Btn = go.GetComponent<Button>();
                 if (Btn.interactable == true)
                 {

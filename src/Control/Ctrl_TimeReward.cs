@@ -271,8 +271,7 @@ namespace Control
         /// <param name="go"></param>
         void RewardReceive(GameObject go)
         {
-            // Starts the effect first, because the resources are added 1.5 seconds later inside
-            // the coroutine using flo_RewardNum.
+            // Starts the effect first; the coroutine adds flo_RewardNum as it starts.
             StartCoroutine("DisplayEffecet");
             CloseRewardItemUI(go);
             // Restarts a one-hour cooldown (3600 seconds) right away, so that the next open shows
@@ -290,10 +289,10 @@ namespace Control
         {
             Ef_RewardToItem.SetActive(true);
             AudioFxManager.instance.Ui_HuoDeSound.Play();
-            // The payout waits for the effect, so disabling this object within 1.5 seconds stops
-            // the coroutine and no resources are granted.
-            yield return new WaitForSeconds(1.5f);
+            // Pays before the effect's wait, so closing the bag or leaving within 1.5 seconds
+            // still grants the reward whose cooldown has already restarted.
             PlayerExtanlDataProxy.GetInstance().AddVitalityNum(flo_RewardNum);
+            yield return new WaitForSeconds(1.5f);
             Ef_RewardToItem.SetActive(false);
         }
     }

@@ -333,8 +333,9 @@ namespace Control
         {
             Ef_RewardToItem.SetActive(true);
             AudioFxManager.instance.Ui_HuoDeSound.Play();
-            yield return new WaitForSeconds(1.5f);
+            // Pays before the wait, so leaving within 1.5 seconds keeps the counted claim's reward.
             PlayerExtanlDataProxy.GetInstance().AddVitalityNum(flo_RewardNum);
+            yield return new WaitForSeconds(1.5f);
             Ef_RewardToItem.SetActive(false);
             // Resets the click lock here, so a second claim cannot start while the previous payout
             // is pending.

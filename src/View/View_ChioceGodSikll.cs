@@ -237,8 +237,18 @@ namespace View
 		{
 			#region
 
-            // Only counts 4 and 5 filter the power list by name. For 2, 3 and 6 the power icons
-            // keep whatever active state they already had and only the lock sprites change.
+            // Counts 2 to 5 filter the power list by name. For 6 the power icons keep whatever
+            // active state they already had and only the lock sprites change.
+			if (Num == 2 || Num == 3)
+			{
+				int childCount1 = Go_GodSikll.transform.childCount;
+				for (int i = 0; i < childCount1; i++)
+				{
+					Image go = Go_GodSikll.transform.GetChild(i).GetComponent<Image>();
+					go.gameObject.SetActive (go.name == SkillName01 || go.name == SkillName02 || (Num == 3 && go.name == SkillName03));
+				}
+			}
+
             if (Num == 4)
 				{
 					int childCount1 = Go_GodSikll.transform.childCount;

@@ -546,8 +546,10 @@ namespace View
             // The state is advanced before the switch, so each case is keyed by the new state and
             // pays the claimed task's reward: claiming Task1 moves to Task2 and the Task2 case adds
             // 100; claiming Task10 moves to Task11 and adds 1000. A claim that moves into Task12 or
-            // later matches no case, so the state advances with no money added.
+            // later matches no case, so the state advances with no money added. The claimed goal
+            // no longer counts as met until the next poll measures the new task.
             EnterNextTask();
+            Is_Task = false;
 
             switch (GlobalParaMgr.TaskState)
             {
