@@ -94,7 +94,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayLucidumYear();
 			    // For a multi-step upgrade, the decision uses the last digit of the year before
 			    // the upgrade. That is why Add_Lucidum captures OldYear before calling
 			    // IncreaseLucidumYear.
@@ -374,7 +373,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayGinsengYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -609,7 +607,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayLitchiYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -836,7 +833,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayPumpkinYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -1064,7 +1060,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayDurianYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -1291,7 +1286,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayPitayaYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -1518,7 +1512,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayBromelYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -1745,7 +1738,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayMangoYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -1972,7 +1964,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayLongcaoYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
@@ -2200,7 +2191,6 @@ namespace Control
 		    }
 		    else
 		    {
-			    int NewYear = Model.PlayerFamingDataProxy.GetInstance().DisplayFlowerYear();
 			    string YearSting = OrYear.ToString();
 			    string YearIndex = YearSting.Substring(YearSting.Length - 1, 1);
 			    switch (YearIndex)
