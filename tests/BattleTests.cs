@@ -170,6 +170,8 @@ namespace Game.Tests
         public void HangUpSpinsByItselfUntilToggledOff()
         {
             Enter("3_BattleScene1_1");
+            // A speed bar filled by the last spin would start the speed mode, which attacks by itself.
+            Player().MaxSpeed = int.MaxValue;
             TestHost.Run("click But_HangUp");
             Assert.Equal("取消挂机", Text("Txet_HangUp"));
             TestHost.Run("wait 1");
